@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+using mirator;
+
+namespace EvvoVel
+{
+    class ClassUpdateAplikace
+    {
+    }
+}
