@@ -10,7 +10,7 @@ namespace CyreTec
     class ClassGlobalniPromenne
     {
         #region statické proměnné
-        public static string strPasswd3DES = "CHANGE_ME_3DES_KEY_24CHR";
+        public static string strPasswd3DES = "PLACEHOLDER_3DES_KEY_24C";
         /// <summary>
         /// Built by NastavConnectionString from the decrypted server string plus "Initial Catalog"
         /// with the configured name.

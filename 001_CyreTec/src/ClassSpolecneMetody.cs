@@ -61,11 +61,11 @@ namespace CyreTec
         {
             bool bolUspesneSpusteno = false;
             bool bolExceptionErr = false;
-            // GO is a batch separator for client tools, not T-SQL, so the script is split at lines
-            // holding only GO (any case, surrounding whitespace allowed). For example, "CREATE
-            // TABLE t(a int)\nGO\nINSERT INTO t VALUES(1)" becomes two batches, while a GO inside
-            // a longer line is not split.
-            IEnumerable<string> commandStrings = Regex.Split(strSQLScript, @"^\s*GO\s*$", RegexOptions.IgnoreCase | RegexOptions.Multiline);     //split command strings
+            // GO is a batch separator for client tools, not T-SQL, so the script is split at every
+            // GO that follows whitespace and ends a word (any case), as the scripts write it inline.
+            // For example, "CREATE TABLE t(a int) GO INSERT INTO t VALUES(1) GO" becomes two
+            // batches, while a GO inside a name is not split.
+            IEnumerable<string> commandStrings = Regex.Split(strSQLScript, @"\sGO(?=\s|$)", RegexOptions.IgnoreCase | RegexOptions.Multiline);     //split command strings
 
             try
             {

@@ -1,4 +1,4 @@
-using RalnoRiaLibrary.Licence;
+using static RalnoRia.ClassLicence;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -77,7 +77,7 @@ namespace CyreTec
 
                         if (!string.IsNullOrEmpty(strXmlUpdates))
                         {
-                            if (strXmlUpdates.JeRetezecXML())
+                            if (mirator.String.JeRetezecXML(strXmlUpdates))
                             {
                                 //načtení možností aktualizace
                                 XmlDocument xmlUpdates = new XmlDocument();
@@ -182,7 +182,7 @@ namespace CyreTec
 
                     if (!string.IsNullOrEmpty(strXmlUpdates))
                     {
-                        if (strXmlUpdates.JeRetezecXML())
+                        if (mirator.String.JeRetezecXML(strXmlUpdates))
                         {
                             lstNovinky = XDocument.Parse(strXmlUpdates).Root.Element("News").Elements("New").Select(element => element.Value).ToList();
                         }
@@ -1425,7 +1425,7 @@ namespace CyreTec
                 "[Hash] ASC" +
                 ") WITH(PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON[PRIMARY]" +
                 ") ON[PRIMARY] " +
-                "GO" +
+                "GO " +
                 "ALTER TABLE [dbo].[tblAktivace] ADD CONSTRAINT [DF_tblAktivace_TS_Aktivace]  DEFAULT(getdate()) FOR [TS_Aktivace] " +
                 "GO";
             strOKVysledek = "Byla vytvořena tabulka tblAktivace";
@@ -1895,7 +1895,7 @@ namespace CyreTec
             }
 
             //aktualizace tblPrichodyOdchodyTypy       
-            strSQLScript = "UPDATE [tblPrichodyOdchodyTypy]  SET [ZapocitavatDoPreruseni] = '0'" +
+            strSQLScript = "UPDATE [tblPrichodyOdchodyTypy]  SET [ZapocitavatDoPreruseni] = '0' " +
                 "GO ";
 
             strOKVysledek = "Byla nastavena výchozí hodnota pole ZapocitavatDoPreruseni v tabulce tblPrichodyOdchodyTypy";
@@ -2244,6 +2244,93 @@ namespace CyreTec
             return bolSqlLogUpdateSuccess;
         }
 
+
+        //provede update Update_2026121801 2026.12.18.1
+        public static bool Update_2026121801(string strPuvodniVerzeStrukturyDat, string strNovaVerzeStrukturyDat)
+        {
+            bool bolSqlLogUpdateSuccess = true;
+
+            bool bolVysledekSQLScriptu = false;
+            string strSQLScript;
+
+            string strOKVysledek;
+            string strErrVysledek;
+
+            string strLogZprava = string.Empty;
+
+            strLogZprava = "--------------------------------------------------------------------------------" + Environment.NewLine;
+            strLogZprava = strLogZprava + DateTime.Now.ToString() + " zahájení aktualizace databáze z verze " + strPuvodniVerzeStrukturyDat + " na verzi " + strNovaVerzeStrukturyDat;
+            LogPrubehuUpdatu(strLogZprava);
+
+            //pridani poli pro schvalovani absenci do tabulky tblAbsence
+            strSQLScript = "ALTER TABLE [dbo].[tblAbsence] ADD [Neschvaleno] [bit] NOT NULL CONSTRAINT [DF_tblAbsence_Neschvaleno] DEFAULT ((0)) " +
+                "GO " +
+                "ALTER TABLE [dbo].[tblAbsence] ADD [SchvalenoDne] [datetime] NULL " +
+                "GO " +
+                "ALTER TABLE [dbo].[tblAbsence] ADD [SchvalilUzivatelID] [int] NULL " +
+                "GO ";
+
+            strOKVysledek = "Byla přidána pole Neschvaleno, SchvalenoDne a SchvalilUzivatelID do tblAbsence";
+            strErrVysledek = "Chyba při vytváření polí Neschvaleno, SchvalenoDne a SchvalilUzivatelID v tblAbsence";
+
+            bolVysledekSQLScriptu = ZalogujZpracovaniSQL(ClassSpolecneMetody.ExecuteSQLScript(ClassGlobalniPromenne.gstrConnectionString, strSQLScript), strOKVysledek, strErrVysledek);
+
+            VysledekSQLDoDGV(bolVysledekSQLScriptu, strOKVysledek, strErrVysledek);
+
+            if (!bolVysledekSQLScriptu)
+            {
+                LogPrubehuUpdatu("Chyba v SQL dotazu: " + strSQLScript);
+                bolSqlLogUpdateSuccess = false;
+            }
+
+            //pridani poli pro cipy zamestnancu do tabulky tblZamestnanci
+            strSQLScript = "ALTER TABLE [dbo].[tblZamestnanci] ADD [GalsanixCip1] [nvarchar](25) NULL " +
+                "GO " +
+                "ALTER TABLE [dbo].[tblZamestnanci] ADD [GalsanixCip2] [nvarchar](25) NULL " +
+                "GO ";
+
+            strOKVysledek = "Byla přidána pole GalsanixCip1 a GalsanixCip2 do tblZamestnanci";
+            strErrVysledek = "Chyba při vytváření polí GalsanixCip1 a GalsanixCip2 v tblZamestnanci";
+
+            bolVysledekSQLScriptu = ZalogujZpracovaniSQL(ClassSpolecneMetody.ExecuteSQLScript(ClassGlobalniPromenne.gstrConnectionString, strSQLScript), strOKVysledek, strErrVysledek);
+
+            VysledekSQLDoDGV(bolVysledekSQLScriptu, strOKVysledek, strErrVysledek);
+
+            if (!bolVysledekSQLScriptu)
+            {
+                LogPrubehuUpdatu("Chyba v SQL dotazu: " + strSQLScript);
+                bolSqlLogUpdateSuccess = false;
+            }
+
+            //nove pravo 13 pro vkladani neschvalenych absenci, uzivatel Admin ma vsechna prava
+            strSQLScript = "INSERT INTO [dbo].[tblPrava_SeznamPrav] ([PravoID],[SkupinaID],[PravoPopis],[PoradiVeSkupine]) VALUES ('13','1','Vkládání neschválených absencí','5') " +
+                "GO " +
+                "INSERT INTO tblPravaUzivatelu(PravoID, UzivatelID, Opravneni) SELECT 13, UzivatelID, 1 FROM tblUzivatele WHERE UzivatelLogin = 'Admin' " +
+                "GO ";
+
+            strOKVysledek = "Bylo přidáno právo Vkládání neschválených absencí";
+            strErrVysledek = "Chyba při přidávání práva Vkládání neschválených absencí";
+
+            bolVysledekSQLScriptu = ZalogujZpracovaniSQL(ClassSpolecneMetody.ExecuteSQLScript(ClassGlobalniPromenne.gstrConnectionString, strSQLScript), strOKVysledek, strErrVysledek);
+
+            VysledekSQLDoDGV(bolVysledekSQLScriptu, strOKVysledek, strErrVysledek);
+
+            if (!bolVysledekSQLScriptu)
+            {
+                LogPrubehuUpdatu("Chyba v SQL dotazu: " + strSQLScript);
+                bolSqlLogUpdateSuccess = false;
+            }
+
+            strOKVysledek = "Update aplikace na verzi " + strNovaVerzeStrukturyDat + " proběhl v pořádku";
+            strErrVysledek = "Update aplikace na verzi " + strNovaVerzeStrukturyDat + " proběhl s chybami";
+
+            VysledekSQLDoDGV(bolSqlLogUpdateSuccess, strOKVysledek, strErrVysledek);
+
+            strLogZprava = "--------------------------------------------------------------------------------";
+            LogPrubehuUpdatu(strLogZprava);
+
+            return bolSqlLogUpdateSuccess;
+        }
 
         public static void VysledekSQLDoDGV(bool bolVysledekSQLScriptu, string strOKVysledek, string strErrVysledek)
         {

@@ -223,6 +223,13 @@ namespace CyreTec
                 else
                     bolShowMessage = true;
             }
+            if (intFirmaAktualniStruktura < 2026121801)     // 2026121801 - schvalování absencí, čipy zaměstnanců, právo 13
+            {
+                if (ClassUpdateAplikace.Update_2026121801(strFirmaAktualniStruktura, vVersion) == false)
+                    bolDuleziUpdateDataDBOK = false;
+                else
+                    bolShowMessage = true;
+            }
             //zápis informace o aktuální struktuře firemních databáze
             ClassUpdateAplikace.ZapisAktualniVerziDatDoDBFirmy(vVersion, bolDuleziUpdateDataDBOK);
 

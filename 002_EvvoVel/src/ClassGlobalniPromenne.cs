@@ -49,5 +49,8 @@ namespace EvvoVel
 
         /// <summary>Vlastní kontrolní klíč pro hash - součást klíče.</summary>
         public static string strPasswdSalt = "PLACEHOLDER_SALT";
+
+        /// <summary>Adresa aktivačního serveru licencí - nastavení AktivacniServer v .config, jinak výchozí adresa.</summary>
+        public static string strAktivacniServer = System.Configuration.ConfigurationManager.AppSettings["AktivacniServer"] ?? "http://aktivace.garnobex.example";
     }
 }

@@ -9,7 +9,7 @@ namespace EvvoVel
         private System.Windows.Forms.Label lblNazevFirmy;
         private System.Windows.Forms.TextBox txtNazevFirmy;
         private System.Windows.Forms.Label lblJmenoMainDB;
-        private System.Windows.Forms.TextBox txtNazevDB;
+        internal System.Windows.Forms.TextBox txtNazevDB;
         private System.Windows.Forms.ToolTip toolTip_frm5_DatabazeNazvyDB;
         private System.Windows.Forms.ErrorProvider errorProvider_frm5_DatabazeNazvyDB;
         private System.Windows.Forms.TextBox txtChkNevytvaretDBInfo;

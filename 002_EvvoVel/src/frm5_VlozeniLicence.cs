@@ -9,7 +9,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Globalization;
 using mirator;
-using ClassLicence;
+using static EvvoVel.ClassLicence;
 
 namespace EvvoVel
 {
@@ -295,7 +295,7 @@ namespace EvvoVel
         {
             string strOnlineQuery = string.Empty;
             string strOnlineAnswer = string.Empty;
-            strOnlineQuery = "http://aktivace.garnobex.example/api/SetupLicenceRequest/" + strLicencniKlic;
+            strOnlineQuery = ClassGlobalniPromenne.strAktivacniServer + "/api/SetupLicenceRequest/" + strLicencniKlic;
 
             try
             {

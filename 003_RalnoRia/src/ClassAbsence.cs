@@ -216,8 +216,8 @@ namespace RalnoRia
                     {
                         datDatumOd = datDatumVyberuOd;
                         datDatumDo = datDatumVyberuDo;
-                        PrvniDenPolovinaDne = false;
-                        dblPrvniDenAbsenceHod = 0;
+                        PosledniDenPolovinaDne = false;
+                        dblPosledniDenAbsenceHod = 0;
                     }
 
                     if (datDatumOd >= datDatumVyberuOd && datDatumDo < datDatumVyberuDo.AddDays(1))
@@ -271,7 +271,7 @@ namespace RalnoRia
                                 dblAbsenceCelkemPracovnichDnu = dblAbsenceCelkemPracovnichDnu - 0.5;
                             }
                         }
-                        else if ((datCesta == datDatumOd & bolPrvniDenPolovinaDne) || (datCesta == datDatumDo & bolPosledniDenPolovinaDne))    // Pocatek a konec se pocitá jinak podle toho jestli zacina a konci odpoledni, da se polovina
+                        else if ((datCesta == datDatumOd & bolPrvniDenPolovinaDne) || (datCesta.Date == datDatumDo.Date & bolPosledniDenPolovinaDne))    // Pocatek a konec se pocitá jinak podle toho jestli zacina a konci odpoledni, da se polovina
                         {
                             dblAbsenceCelkemDnu = dblAbsenceCelkemDnu - 0.5;
                             dblAbsenceCelkemPracovnichDnu = dblAbsenceCelkemPracovnichDnu + 0.5;

@@ -661,7 +661,7 @@ namespace RalnoRia
             }
 
 
-            if (KontrolaExistenceZaznamu((DateTime)datOdchodPredAutomatickouPrestavkou, myZamestnanec.ZamestnanecID,
+            if (KontrolaExistenceZaznamu((DateTime)datPrichodPoAutomatickePrestavce, myZamestnanec.ZamestnanecID,
                 intNasledujiciUdalostPoPrestavceID))
             {
                 bolVlozeno = false;

@@ -17,16 +17,26 @@ namespace RalnoRia
         //Šifrovací klíče...
         public static string strPasswdSalt = "PASSWD_SALT_PLACEHOLDER";
         public static string strHashSalt = "HASH_SALT_PLACEHOLDER";
-        public static string strPasswd3DES = "PASSWD_3DES_PLACEHOLDER";
+        public static string strPasswd3DES = "PLACEHOLDER_3DES_KEY_24C";
 
         //Obecná nastavení
         public static string strReportsPath = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\Reports\";
+
+        //Adresy serverů aktualizací a aktivace licencí - nastavení UpdateServer / AktivacniServer v .config, jinak výchozí adresa...
+        public static string strUpdateServer = System.Configuration.ConfigurationManager.AppSettings["UpdateServer"] ?? "https://updates.example";
+        public static string strAktivacniServer = System.Configuration.ConfigurationManager.AppSettings["AktivacniServer"] ?? "http://activation.licence-server.example";
 
         //globální connection stringu...
         public static string gstrConnectionStringAllDBXXX = string.Empty;
         public static string gstrConnectionStringAllDB = string.Empty;
         public static string gstrConnectionString = string.Empty;
         public static string gstrConnectionStringInitialCatalog = string.Empty;
+
+        //aktivní firma (frmVyberFirmy)...
+        public static string strDBGalsanixCfg = string.Empty;
+        public static string strDBAktivniFirmaDochazka = string.Empty;
+        public static string strAktivniFirma = string.Empty;
+        public static int intAktivniDochazkaDatabazeID = 0;
 
         //Aktuálně přihlášený uživatel...
         public static int? intPrihlasenyUzivatelID = null;

@@ -830,7 +830,7 @@ namespace RalnoRia
         public static string GetOnlineXMLLicence(string strLicencniKlic, bool bolShowInfo)
         {
             string url = string.Empty;
-            url = "http://activation.licence-server.example/api/LicenceCheck/" + strLicencniKlic;
+            url = ClassGlobalniPromenne.strAktivacniServer + "/api/LicenceCheck/" + strLicencniKlic;
 
             string strXMLLicence = string.Empty;
 
@@ -876,7 +876,7 @@ namespace RalnoRia
         public static string GetOnlineXMLLicence2(string strCisloLicence)
         {
             string url = string.Empty;
-            url = "http://activation.licence-server.example/api/GetXMLLicence/" + strCisloLicence;
+            url = ClassGlobalniPromenne.strAktivacniServer + "/api/GetXMLLicence/" + strCisloLicence;
 
             string strXMLLicence = string.Empty;
 

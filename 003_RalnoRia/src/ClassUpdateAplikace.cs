@@ -61,11 +61,11 @@ namespace RalnoRia
                 //Určení zda se má testovat produkční anebo validační verze aplikace
                 if (bolValidacniVerze == true)
                 {
-                    strURLUpdateXMLFile = "https://updates.example/download/DochazkaMyGalsanix/ValUpdate.xml";
+                    strURLUpdateXMLFile = ClassGlobalniPromenne.strUpdateServer + "/download/DochazkaMyGalsanix/ValUpdate.xml";
                 }
                 else
                 {
-                    strURLUpdateXMLFile = "https://updates.example/download/DochazkaMyGalsanix/Update.xml";
+                    strURLUpdateXMLFile = ClassGlobalniPromenne.strUpdateServer + "/download/DochazkaMyGalsanix/Update.xml";
                 };
 
                 using (WebClient objWCXml = new WebClient())
@@ -182,11 +182,11 @@ namespace RalnoRia
             //Určení zda se má testovat produkční anebo validační verze aplikace
             if (bolValidacniVerze)
             {
-                strURLUpdateXMLFile = "https://updates.example/download/DochazkaMyGalsanix/ValUpdate.xml";
+                strURLUpdateXMLFile = ClassGlobalniPromenne.strUpdateServer + "/download/DochazkaMyGalsanix/ValUpdate.xml";
             }
             else
             {
-                strURLUpdateXMLFile = "https://updates.example/download/DochazkaMyGalsanix/Update.xml";
+                strURLUpdateXMLFile = ClassGlobalniPromenne.strUpdateServer + "/download/DochazkaMyGalsanix/Update.xml";
             };
 
             using (WebClient objWCXml = new WebClient())

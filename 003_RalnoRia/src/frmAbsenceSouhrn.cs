@@ -4,12 +4,12 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using mirator;
-using static ClassAbsence;
-using static ClassGlobalniPromenne;
-using static ClassLstOverride;
-using static ClassSpolecneMetody;
-using static ClassVypocetDochazky;
-using static ClassZamestnanci;
+using static RalnoRia.ClassAbsence;
+using static RalnoRia.ClassGlobalniPromenne;
+using static RalnoRia.ClassLstOverride;
+using static RalnoRia.ClassSpolecneMetody;
+using static RalnoRia.ClassVypocetDochazky;
+using static RalnoRia.ClassZamestnanci;
 
 namespace RalnoRia
 {

@@ -1,4 +1,3 @@
-using RalnoRia.StatickeTridy;
 using System;
 using System.Data.SqlClient;
 using System.Drawing;

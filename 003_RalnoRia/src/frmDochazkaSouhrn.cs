@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using mirator;
+using String = System.String;
 
 namespace RalnoRia
 {

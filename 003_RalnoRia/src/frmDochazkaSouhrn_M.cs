@@ -664,6 +664,8 @@ namespace RalnoRia
 
         public void TiskSestavaID_03(bool bolNahledTisku, string strDatumCasTisku)
         {
+            // Sestava 3 není součástí sestavení, viz README ("Deliberately not finished").
+#if SESTAVA_03_VLKKOZA
             frmTiskoveSestavy_VlkKoza frmTiskoveSestavy = new frmTiskoveSestavy_VlkKoza();
             frmTiskoveSestavy.strDatumCasTisku = strDatumCasTisku;
             if (bolNahledTisku)
@@ -678,6 +680,7 @@ namespace RalnoRia
             }
             frmTiskoveSestavy.ShowDialog(this);
             frmTiskoveSestavy.Dispose();
+#endif
         }
         #endregion
 

@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.ComponentModel;
 
-using ClassLstOverride;
+using static RalnoRia.ClassLstOverride;
 using mirator;
 
 namespace RalnoRia

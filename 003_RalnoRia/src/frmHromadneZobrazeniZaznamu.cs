@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using mirator;
+using String = System.String;
 using static mirator.Other;
 
 namespace RalnoRia

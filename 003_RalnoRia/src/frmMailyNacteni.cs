@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Threading;
 using System.Windows.Forms;
 using mirator;
+using String = System.String;
 
 namespace RalnoRia
 {

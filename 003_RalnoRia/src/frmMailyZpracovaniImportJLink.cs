@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Globalization;
 
 using mirator;
+using String = System.String;
 
 
 namespace RalnoRia

@@ -16,6 +16,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using mirator;
+using String = System.String;
 
 namespace RalnoRia
 {

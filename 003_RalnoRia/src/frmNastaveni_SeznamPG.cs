@@ -183,7 +183,7 @@ namespace RalnoRia {
 
 
                     //přidá nový řádek do dataGridu.
-                    dataGridViewSeznamPG_ED.Rows.Add(new object[] { intParsovanyVyrazID, strParsovanyVyraz, strTypPrichoduOdchodu });
+                    dataGridViewSeznamPG_ED.Rows.Add(new object[] { intParsovanyVyrazID, strParsovanyVyraz });
                 }
 
                 dr.Close();

@@ -128,7 +128,7 @@ public partial class frmNastaveni_SeznamZamestnancu : Form
 
 	private void btnLinkInfoZmenaJmenaGalsanix_Click(object sender, EventArgs e)
 	{
-		SkryjLinkLabelMyVeldevo();
+		SkryjLinkLabelMyJablotorn();
 	}
 
 	private void linkInfoZmenaJmenaGalsanix_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

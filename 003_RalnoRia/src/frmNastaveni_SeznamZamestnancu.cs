@@ -6,9 +6,7 @@ using System.Data.SqlClient;
 using System.Diagnostics.Contracts;
 using System.Globalization;
 using System.Windows.Forms;
-using ClassLstOverride;
-using AppZamestnanci;
-using uzivatele;
+using static RalnoRia.ClassLstOverride;
 using mirator;
 
 

@@ -1,0 +1,11 @@
+namespace RalnoRia
+{
+    /// <summary>
+    /// Druh aktualizace struktury dat (frmMain.ZobrazFrmUpdateStrukturySQL, frmUpdateStrukturySQL)
+    /// </summary>
+    public enum TypUpdatu
+    {
+        CfgDB,
+        FiremniDB
+    }
+}
