@@ -270,7 +270,7 @@ namespace Tests
             Ui.Get<TextBox>(f, "txtCas1").Text = "7:00";
             var cmb = Ui.Get<ComboBox>(f, "cmbTypPrichoduOdchodu1");
             cmb.SelectedItem = cmb.Items.Cast<object>().First(i => i.ToString() == "Příchod");
-            Texty(() => Ui.Call(f, "btnVlozitHromadneUdalost_Click", Klik));
+            Assert.Contains("Celkový počet vložených záznamů: 0", Texty(() => Ui.Call(f, "btnVlozitHromadneUdalost_Click", Klik)));
             Assert.Equal(pred, Int("SELECT COUNT(*) FROM tblPrichodyOdchody"));
             f.Dispose();
         }

@@ -21,6 +21,7 @@ namespace Tests
         {
             if (cs == null) cs = TestDb.Create("Settings");
             Login.As(cs, 1);
+            if (G.pubfrmMain == null) G.pubfrmMain = new frmMain();
         }
 
         static object Sql(string sql, params object[] p)
@@ -154,7 +155,8 @@ namespace Tests
                 Ui.Call(d, "btnOK_Click", Klik);
             });
             Assert.Equal("Uživatel byl přidán. Nastavte novému uživateli oprávnění.", texty);
-            Assert.Contains(f.dataGridView_Uzivatele.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["colUzivatelJmeno"].Value == "Jana Nová ( jana )");
+            // the new user is the selected one, ready for his rights
+            Assert.Equal("Jana Nová ( jana )", f.dataGridView_Uzivatele.CurrentRow.Cells["colUzivatelJmeno"].Value);
             Assert.True(Prihlaseni("jana", "Jana.123"));
             Assert.False(Prihlaseni("jana", "jana.123"));
 

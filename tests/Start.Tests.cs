@@ -46,23 +46,21 @@ namespace Tests
             return f;
         }
 
-        // arguments of a process this test run started that runs exe (then ended)
+        // arguments of the process that runs exe from the tests' program folder (the process is then ended)
         static string[] SpustenyProces(string exe)
         {
-            int me = Process.GetCurrentProcess().Id;
+            string cesta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exe);
             for (int i = 0; i < 100; i++, Thread.Sleep(100))
                 foreach (var d in Directory.GetDirectories("/proc"))
                     try
                     {
-                        string stat = File.ReadAllText(d + "/stat");
-                        if (int.Parse(stat.Substring(stat.LastIndexOf(')') + 2).Split(' ')[1]) != me) continue;
                         var args = File.ReadAllText(d + "/cmdline").Split('\0');
-                        int k = Array.FindIndex(args, a => a.EndsWith(exe));
+                        int k = Array.IndexOf(args, cesta);
                         if (k < 0) continue;
                         Process.GetProcessById(int.Parse(Path.GetFileName(d))).Kill();
                         return args.Skip(k + 1).Where(a => a != "").ToArray();
                     }
-                    catch (IOException) { }
+                    catch { }
             return null;
         }
 
@@ -128,8 +126,8 @@ namespace Tests
             try
             {
                 var texts = Ui.Answer(() => Assert.False((bool)Ui.Call(new frmLogin(), "KontrolaVerzeDat")));
-                Assert.StartsWith("Data na SQL Serveru mají starší strukturu", texts.Single());
-                Assert.NotNull(SpustenyProces("CyreTec.exe"));
+                Assert.Equal(new[] { "Data na SQL Serveru mají starší strukturu než aktuálně spuštěná verze docházkového systému. Spustí se aktualizace struktury dat." }, texts);
+                Assert.Equal(new[] { typeof(frmLogin).Assembly.GetName().Version.ToString() }, SpustenyProces("CyreTec.exe"));
             }
             finally
             {
@@ -185,7 +183,7 @@ namespace Tests
                 Assert.True(Ui.Get<Button>(f, "btnAktualizovatAplikaci").Enabled);
 
                 var texts = Ui.Answer(() => Ui.Call(f, "btnAktualizovatAplikaci_Click", null, EventArgs.Empty), DialogResult.No);
-                Assert.Equal("Chcete provést zálohu databáze před aktualizací?", texts.Single());
+                Assert.Equal(new[] { "Chcete provést zálohu databáze před aktualizací?" }, texts);
                 var args = SpustenyProces("Updater.exe");
                 Ui.Pump();
                 Assert.Equal(new[] { url + "/upd", "Update_2099.zip", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Update"),

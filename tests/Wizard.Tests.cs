@@ -79,6 +79,8 @@ namespace Tests
             Assert.Equal(string.Empty, G.gstrDBName);
             Ui.Get<CheckBox>(f, "chkDBNevytvaret").Checked = false;
             f.Hide();
+            SqlConnection.ClearAllPools();
+            Skalar(Server, "DROP DATABASE [" + cizi + "]");
         }
 
         [Fact]
@@ -114,16 +116,18 @@ namespace Tests
             Assert.Equal("Testovací firma s.r.o.", Skalar(cs, "SELECT strValue FROM tblGlobalniNastaveni WHERE Pole = 'FirmaNazev'"));
             Assert.Equal("2022.2.1.1", Skalar(cs, "SELECT VerzeDat FROM tblVerzeDat"));
 
-            // config.xml as 001 reads it: CS decrypted with the suite's key, the catalog beside it
-            var xml = System.Xml.Linq.XDocument.Load(cfg).Root;
-            Assert.Equal(db, xml.Element("InitialCatalog").Value);
-            Assert.Equal(Server, mirator.Other.Decrypt3DES(xml.Element("CS").Value, "PLACEHOLDER_3DES_KEY_24C"));
+            // config.xml read by 001's own reader (decrypts CS with 001's key and opens the database)
+            Assert.True(CyreTec.ClassSpolecneMetody.NastavConnectionString(false));
+            Assert.Equal(Server, CyreTec.ClassGlobalniPromenne.gstrConnectionStringAllDB);
+            Assert.Equal("[" + db + "]", CyreTec.ClassGlobalniPromenne.strCfgDB);
 
             Ui.Call(f4, "btnDalsi_Click", Klik);
             Assert.True(G.pubfrm5_VlozeniLicence.Visible);
             Assert.False(f4.Visible);
             G.pubfrm5_VlozeniLicence.Hide();
             f3.Hide();
+            SqlConnection.ClearAllPools();
+            Skalar(Server, "DROP DATABASE [" + db + "]");
         }
 
         [Fact]

@@ -61,6 +61,8 @@ namespace EvvoVel
             lblVysledek.Visible = false;
             dataGridView_Status.Rows.Clear();
             ClassGlobalniPromenne.bolPriKonfiguraciDosloKChybe = false;
+            // Kroky běží ve vlákně formuláře, strana se proto nejdříve celá vykreslí
+            Application.DoEvents();
             Cursor.Current = Cursors.WaitCursor;
 
             if (!ClassGlobalniPromenne.bolNevytvaretDB)

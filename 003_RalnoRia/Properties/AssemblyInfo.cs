@@ -9,3 +9,4 @@ using System.Runtime.InteropServices;
 [assembly: AssemblyVersion("2026.12.18.1")]
 [assembly: AssemblyFileVersion("2026.12.18.1")]
 [assembly: InternalsVisibleTo("Tests")]
+[assembly: InternalsVisibleTo("CyreTec")]

@@ -1801,7 +1801,7 @@ namespace RalnoRia
             System.Diagnostics.ProcessStartInfo Updater = new System.Diagnostics.ProcessStartInfo();
             Updater.FileName = strUpdaterSpoustePath;
             Updater.WorkingDirectory = strRootDir;
-            Updater.Arguments = "\"" + strPar0 + "\"" + " " + "\"";
+            Updater.Arguments = "\"" + strPar0 + "\"";
             Updater.UseShellExecute = true;
             Updater.Verb = "runas";
 

@@ -25,6 +25,7 @@ namespace RalnoRia
             DataGridViewColumn column = dataGridView_frmNastaveni_PrehledUzivatelskychPrav.Columns[0];
             column.Name = "colUzivatelJmeno";
             column.HeaderText = "Uživatel";
+            column.Width = 150;
 
             column = dataGridView_frmNastaveni_PrehledUzivatelskychPrav.Columns[1];
             column.Name = "colPravoPopis";
@@ -34,7 +35,7 @@ namespace RalnoRia
             column.Name = "colOpravneni";
             column.HeaderText = "Oprávnění";
 
-            dataGridView_frmNastaveni_PrehledUzivatelskychPrav.Columns[dataGridView_frmNastaveni_PrehledUzivatelskychPrav.Columns.Count - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            dataGridView_frmNastaveni_PrehledUzivatelskychPrav.Columns["colPravoPopis"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             lblPocetZaznamu.Text = "Práva uživatelů: " + DataSet.Tables["data"].Rows.Count.ToString();
         }
     }

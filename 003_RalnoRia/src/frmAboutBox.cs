@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace RalnoRia
@@ -12,8 +13,9 @@ namespace RalnoRia
 
         private void frmAboutBox_Load(object sender, EventArgs e)
         {
-            lblProgram.Text = Application.ProductName;
-            lblVerzeProgramu.Text = "Verze: " + Application.ProductVersion;
+            Assembly assembly = Assembly.GetExecutingAssembly();
+            lblProgram.Text = ((AssemblyProductAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyProductAttribute))).Product;
+            lblVerzeProgramu.Text = "Verze: " + assembly.GetName().Version.ToString();
 
             // údaje o licenci uložené v databázi
             var licenceInfo = new ClassLicence.LicenceInfo(ClassGlobalniPromenne.gstrConnectionString, ClassGlobalniPromenne.strPasswd3DES);

@@ -715,7 +715,7 @@ namespace RalnoRia
             this.lblOdpracovano.Location = new System.Drawing.Point(8, 152);
             this.lblOdpracovano.Name = "lblOdpracovano";
             this.lblOdpracovano.Size = new System.Drawing.Size(98, 13);
-            this.lblOdpracovano.Text = "Celkem odpracováno";
+            this.lblOdpracovano.Text = "Odpracováno";
             // 
             // txtCelkemOdpracovanoObdobi
             // 

@@ -125,7 +125,7 @@ namespace RalnoRia
 				ClassGlobalniPromenne.pubfrmNastaveni_UzivatelskaPrava.ZobrazSeznamUzivtelu();
 				foreach (System.Windows.Forms.DataGridViewRow row in ClassGlobalniPromenne.pubfrmNastaveni_UzivatelskaPrava.dataGridView_Uzivatele.Rows)
 				{
-					if (row.Cells["colUzivatelJmeno"].Value.ToString() == txtUzivatelJmeno.Text.Trim())
+					if (row.Cells["colUzivatelJmeno"].Value.ToString() == txtUzivatelJmeno.Text.Trim() + " ( " + txtUzivatelLogin.Text.Trim() + " )")
 					{
 						row.Selected = true;
 						ClassGlobalniPromenne.pubfrmNastaveni_UzivatelskaPrava.dataGridView_Uzivatele.CurrentCell = row.Cells["colUzivatelJmeno"];

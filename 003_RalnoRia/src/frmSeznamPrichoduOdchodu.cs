@@ -130,10 +130,6 @@ namespace RalnoRia
 
         private void dataGridViewUdalosti_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && dataGridViewUdalosti.Rows[e.RowIndex].Selected)
-            {
-                return;
-            }
             Other.DataGridView_RightMouseDown(dataGridViewUdalosti, e);
         }
     }

@@ -368,7 +368,8 @@ partial class Tr
     }
 
     /// <summary>End of an expression that runs until the next statement keyword (CASE ... END nested).</summary>
-    int ExprEnd(int p)
+    int ExprEnd(int p) => ExprEnd(t, p);
+    public static int ExprEnd(List<Tok> t, int p)
     {
         int d = 0, cases = 0;
         for (; ; p++)
@@ -381,7 +382,7 @@ partial class Tr
             if (k.T == T.Semi) return p;
             if (k.Is("CASE")) cases++;
             else if (k.Is("END")) { if (cases == 0) return p; cases--; }
-            else if (k.T == T.Word && (Starters.Contains(k.V) || k.Is("ELSE")) && !k.Is("WITH") && cases == 0 && !(k.Is("SELECT") && t[p - 1].T == T.LP)) return p;
+            else if (k.T == T.Word && (Starters.Contains(k.V) || k.Is("ELSE")) && !k.Is("WITH") && cases == 0) return p;
         }
     }
 

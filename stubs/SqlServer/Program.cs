@@ -124,6 +124,15 @@ CREATE OPERATOR stub.# (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = stub.b
 CREATE OPERATOR stub.# (LEFTARG = boolean, RIGHTARG = boolean, FUNCTION = stub.b_xor_b);
 CREATE OPERATOR stub.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = pg_catalog.textcat);
 END IF; END $b$;
+UPDATE pg_cast SET castcontext = 'a' WHERE castcontext <> 'a' AND casttarget IN ('int2'::regtype, 'int4'::regtype, 'int8'::regtype) AND castsource = 'bool'::regtype;
+DO $b$ BEGIN
+ CREATE FUNCTION stub.b2i2(boolean) RETURNS smallint LANGUAGE sql IMMUTABLE AS 'SELECT $1::int::smallint';
+ CREATE FUNCTION stub.b2i8(boolean) RETURNS bigint LANGUAGE sql IMMUTABLE AS 'SELECT $1::int::bigint';
+ CREATE FUNCTION stub.b2f8(boolean) RETURNS double precision LANGUAGE sql IMMUTABLE AS 'SELECT $1::int::double precision';
+ CREATE CAST (boolean AS smallint) WITH FUNCTION stub.b2i2(boolean) AS ASSIGNMENT;
+ CREATE CAST (boolean AS bigint) WITH FUNCTION stub.b2i8(boolean) AS ASSIGNMENT;
+ CREATE CAST (boolean AS double precision) WITH FUNCTION stub.b2f8(boolean) AS ASSIGNMENT;
+EXCEPTION WHEN duplicate_function OR duplicate_object THEN NULL; END $b$;
 DO $b$ BEGIN CREATE DOMAIN stub.tinyint AS smallint CHECK (VALUE >= 0 AND VALUE <= 255); EXCEPTION WHEN duplicate_object THEN NULL; END $b$;
 CREATE OR REPLACE FUNCTION stub.getdate() RETURNS timestamp(3) LANGUAGE sql STABLE AS 'SELECT statement_timestamp()::timestamp(3)';
 CREATE OR REPLACE FUNCTION stub.ident() RETURNS bigint LANGUAGE plpgsql AS 'BEGIN RETURN lastval(); EXCEPTION WHEN others THEN RETURN NULL; END';

@@ -13,7 +13,7 @@ partial class Session : ICtx
     long txDesc; static long txCounter;
     string loginDb, db; bool nocount, lenient;
     (string schema, string table)? identIns;
-    Dictionary<string, int> parIndex; object[] parVals; NpgsqlDbType[] parTypes;
+    Dictionary<string, int> parIndex; List<object> parVals; List<NpgsqlDbType> parTypes; Dictionary<int, string> varPg = new();
     List<int> stmtPars; Dictionary<string, string> batchNames;
 
     public Session(TcpClient c) { client = c; }
@@ -71,6 +71,8 @@ partial class Session : ICtx
         try
         {
             pg = new NpgsqlConnection(Program.PgConn); pg.Open();
+            // GETDATE() is the server's local time: the zone this stand-in runs in
+            try { using var tz = new NpgsqlCommand($"SET TimeZone = {Tr.Lit(TimeZoneInfo.Local.Id)}", pg); tz.ExecuteNonQuery(); } catch (PostgresException) { }
             loginDb = string.IsNullOrEmpty(database) ? "master" : database;
             if (!Program.Dbs.ContainsKey(loginDb.ToLowerInvariant())) Program.Reload(pg);
             if (!Program.Dbs.TryGetValue(loginDb.ToLowerInvariant(), out var info))
@@ -151,6 +153,7 @@ partial class Session : ICtx
             var ps = new List<(string name, byte status, object value)>();
             try { while (r.More && r.PeekByte() is not (0x80 or 0xFF or 0xFE)) ps.Add(r.Param()); }
             catch (SqlError e) { w.Message(true, e.Number, e.Message, e.Class); w.Done(2, 0, 0xFE); return; }
+            catch (Exception e) when (e is ArgumentException or IndexOutOfRangeException) { w.Message(true, 8009, "The incoming RPC request is incorrect: " + e.Message); w.Done(2, 0, 0xFE); return; }
             if (r.More) r.U8();
             if (!proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) && !proc.EndsWith(".sp_executesql", StringComparison.OrdinalIgnoreCase))
             {
@@ -168,7 +171,7 @@ partial class Session : ICtx
                     parIndex[n.ToLowerInvariant()] = vals.Count; vals.Add(ps[i].value); types.Add(PgParamType(ty));
                 }
             }
-            parVals = vals.ToArray(); parTypes = types.ToArray();
+            parVals = vals; parTypes = types;
             try { Batch(sql, w, true); } finally { parIndex = null; }
         }
     }
@@ -217,6 +220,7 @@ partial class Session : ICtx
         }
         catch (SqlError e) { w.Message(true, e.Number, e.Message, e.Class); w.Done(2, 0); }
         catch (PostgresException e) { var (n, msg) = MapError(e); w.Message(true, n, msg); w.Done(2, 0); }
+        catch (Exception e) when (e is NpgsqlException or InvalidOperationException) { w.Message(true, 50000, e.Message); w.Done(2, 0); }
     }
 
     void TranBegin(TokenWriter w)
@@ -258,26 +262,22 @@ partial class Session : ICtx
     // ------------------------------------------------------------------ batches
     void Batch(string sql, TokenWriter w, bool rpc)
     {
-        byte doneTok = rpc ? (byte)0xFF : (byte)0xFD; long total = 0;
+        byte doneTok = rpc ? (byte)0xFF : (byte)0xFD;
         try
         {
             var toks = Lexer.Lex(sql);
-            var ranges = Tr.Split(toks);
+            var nodes = Tr.Parse(toks);
+            if (!rpc) { parIndex = null; parVals = new(); parTypes = new(); }
+            varPg.Clear();
             // compile the whole batch first: a syntax error anywhere means nothing runs, as in SQL Server
-            lenient = true; stmtPars = new();
-            try { foreach (var (a, b) in ranges) { stmtPars.Clear(); new Tr(toks, this).Translate(a, b); } } finally { lenient = false; }
+            Compile(toks, nodes);
             batchNames = new();
             for (int i = 0; i < toks.Count; i++)
                 if (toks[i].IsName && !Tr.IsKw(toks[i]) && toks[i + 1].T != T.LP) batchNames.TryAdd(toks[i].V.ToLowerInvariant(), toks[i].V);
-            foreach (var (a, b) in ranges)
-            {
-                stmtPars = new();
-                var st = new Tr(toks, this).Translate(a, b);
-                total += Exec(st, w, doneTok);
-            }
+            try { foreach (var n in nodes) Run(toks, n, w, doneTok); } catch (ReturnSignal) { }
             if (rpc) { w.ReturnStatus(0); w.Done(0, 0, 0xFE); } else w.Done(0, 0);
         }
-        catch (Exception e) when (e is SqlError or PostgresException or NpgsqlException or InvalidCastException or OverflowException or FormatException or IOException)
+        catch (Exception e) when (e is not ReturnSignal)
         {
             var (n, msg, cls) = e switch
             {
@@ -286,9 +286,11 @@ partial class Session : ICtx
                 _ => (50000, e.Message, (byte)16)
             };
             if (e is not SqlError && e is not PostgresException) Console.Error.WriteLine("batch: " + e);
+            if (tx != null && pg.State != System.Data.ConnectionState.Open) tx = null;
             w.Message(true, n, msg, cls);
             if (rpc) { w.ReturnStatus(-6); w.Done(2, 0, 0xFE); } else w.Done(2, 0);
         }
+        finally { if (!rpc) parIndex = null; }
     }
 
     /// <summary>Runs one translated statement and writes its results; returns the rows affected.</summary>
@@ -300,16 +302,8 @@ partial class Session : ICtx
         long affected = 0;
         try
         {
-            using (var cmd = new NpgsqlCommand(st.Sql, pg))
+            using (var cmd = Cmd(st.Sql))
             {
-                foreach (int ix in stmtPars)
-                {
-                    var v = parVals[ix]; var ty = parTypes[ix];
-                    if (v is DateTimeOffset o) v = o.UtcDateTime;
-                    if (ty == NpgsqlDbType.Date && v is DateTime dd) v = dd.Date;
-                    if (ty == NpgsqlDbType.Unknown && v != null && v is not string) v = Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
-                    cmd.Parameters.Add(new NpgsqlParameter { NpgsqlDbType = ty, Value = v ?? DBNull.Value });
-                }
                 using var rd = cmd.ExecuteReader();
                 do
                 {
@@ -341,6 +335,21 @@ partial class Session : ICtx
         if (st.Dml) w.Done((ushort)(nocount ? 1 : 0x11), affected, doneTok, 0xC3);
         else if (!st.Sql.TrimStart().StartsWith("SELECT", StringComparison.OrdinalIgnoreCase)) w.Done(1, 0, doneTok, 0xE0);
         return affected;
+    }
+
+    /// <summary>A command with the parameters/variables the statement uses, bound as $1, $2, …</summary>
+    NpgsqlCommand Cmd(string sql)
+    {
+        var cmd = new NpgsqlCommand(sql, pg);
+        foreach (int ix in stmtPars)
+        {
+            var v = parVals[ix]; var ty = parTypes[ix];
+            if (v is DateTimeOffset o) v = o.UtcDateTime;
+            if (ty == NpgsqlDbType.Date && v is DateTime dd) v = dd.Date;
+            if (ty == NpgsqlDbType.Unknown && v != null && v is not string) v = Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+            cmd.Parameters.Add(new NpgsqlParameter { NpgsqlDbType = ty, Value = v ?? DBNull.Value });
+        }
+        return cmd;
     }
 
     static object GetValue(NpgsqlDataReader rd, int i, Col c)

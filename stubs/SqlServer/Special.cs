@@ -77,8 +77,6 @@ partial class Session
                         }
                     };
                 }
-            case "PRINT":
-                { string msg = t[p].T == T.Str ? t[p].V : ""; return new Stmt { Run = (s, w) => w.Message(false, 0, msg, 0) }; }
             case "BACKUP":
                 {
                     if (!t[p].Is("DATABASE")) throw Tr.Syntax(t[p]);
@@ -115,8 +113,6 @@ partial class Session
                     string proc = sb.ToString();
                     return new Stmt { Run = (s, w) => throw new SqlError(2812, $"Could not find stored procedure '{proc}'.") };
                 }
-            case "DECLARE": case "IF": case "WHILE": case "RETURN":
-                throw new SqlError(156, $"Incorrect syntax near the keyword '{k.V}'. (T-SQL control flow outside functions is not supported by the stand-in)", 15);
         }
         throw new SqlError(156, $"Incorrect syntax near the keyword '{k.V}'.", 15);
     }

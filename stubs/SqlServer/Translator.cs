@@ -14,6 +14,9 @@ interface ICtx
     (string schema, string table)? IdentityInsert { get; }
 }
 
+/// <summary>Statement range [A,B) or IF / WHILE (condition [A,B), Kids[0], Else) or BLOCK (Kids).</summary>
+class Node { public string Kind; public int A, B; public List<Node> Kids = new(); public Node Else; }
+
 /// <summary>One translated statement: PostgreSQL text (may hold several commands) or a handler run by the session.</summary>
 class Stmt
 {
@@ -44,64 +47,86 @@ partial class Tr
     public static string Lit(string s) => s == null ? "NULL" : "'" + s.Replace("'", "''") + "'";
 
     // ------------------------------------------------------------------ splitting a batch into statements
-    /// <summary>Splits a batch into statement token ranges by grammar (no ';' needed). A word that cannot start a
-    /// statement where one must start (for example GO) is a syntax error, as in SQL Server.</summary>
-    public static List<(int a, int b)> Split(List<Tok> t)
+    /// <summary>A batch as a tree: statements (by grammar, no ';' needed) and IF / WHILE / BEGIN…END around them.
+    /// A word that cannot start a statement where one must start (for example GO) is a syntax error, as in SQL Server.</summary>
+    public static List<Node> Parse(List<Tok> t)
     {
-        var r = new List<(int, int)>(); int i = 0;
-        while (t[i].T != T.End)
+        var r = new List<Node>(); int i = 0;
+        while (true) { while (t[i].T == T.Semi) i++; if (t[i].T == T.End) return r; r.Add(ParseNode(t, ref i)); }
+    }
+
+    static Node ParseNode(List<Tok> t, ref int i)
+    {
+        while (t[i].T == T.Semi) i++;
+        var s = t[i];
+        if (s.Is("IF") || s.Is("WHILE"))
         {
-            if (t[i].T == T.Semi) { i++; continue; }
-            var s = t[i];
-            if (!(s.T == T.Word && Starters.Contains(s.V))) throw Syntax(s);
-            int a = i; string kind = s.Upper; i++;
-            if (kind == "CREATE" || kind == "ALTER")
-            {
-                int k = i; if (t[k].Is("OR") && t[k + 1].Is("ALTER")) k += 2;
-                if (t[k].Is("FUNCTION") || t[k].Is("PROCEDURE") || t[k].Is("PROC") || t[k].Is("TRIGGER") || t[k].Is("VIEW"))
-                { while (t[i].T != T.End) i++; r.Add((a, i)); break; }
-            }
-            int depth = 0, cases = 0; bool sawSet = false, sawBody = false;
-            if (kind == "BEGIN" && !(t[i].Is("TRAN") || t[i].Is("TRANSACTION"))) throw Syntax(s);
-            for (; t[i].T != T.End; i++)
-            {
-                var k = t[i];
-                if (k.T == T.LP) { depth++; continue; }
-                if (k.T == T.RP) { if (--depth < 0) throw Syntax(k); continue; }
-                if (depth > 0) continue;
-                if (k.T == T.Semi) break;
-                if (k.T != T.Word) continue;
-                if (k.Is("CASE")) { cases++; continue; }
-                if (k.Is("END")) { if (cases > 0) cases--; continue; }
-                if (k.Is("VALUES")) { sawBody = true; continue; }
-                if (!Starters.Contains(k.V)) continue;
-                var prev = t[i - 1]; var next = t[i + 1];
-                switch (k.Upper)
-                {
-                    case "SELECT":
-                        if (prev.T == T.LP || prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("AS")) continue;
-                        if ((kind == "INSERT" || kind == "WITH") && !sawBody) { sawBody = true; continue; }
-                        break;
-                    case "SET":
-                        if (kind == "UPDATE" && !sawSet) { sawSet = true; continue; }
-                        if (prev.Is("DELETE") || prev.Is("UPDATE")) continue;
-                        break;
-                    case "UPDATE": case "DELETE":
-                        if (prev.Is("ON") || prev.Is("FOR")) continue;
-                        if (kind == "WITH" && !sawBody) { sawBody = true; continue; }
-                        break;
-                    case "INSERT": if (kind == "WITH" && !sawBody) { sawBody = true; continue; } break;
-                    case "ALTER": case "DROP": if (next.Is("COLUMN") || next.Is("CONSTRAINT")) continue; break;
-                    case "WITH": continue;
-                    case "EXEC": case "EXECUTE": if (kind == "INSERT" && !sawBody) { sawBody = true; continue; } break;
-                    case "BEGIN": case "RETURN": case "IF": case "WHILE": case "BREAK": case "CONTINUE": break;
-                }
-                break;
-            }
-            if (depth > 0) throw Syntax(t[i]);
-            r.Add((a, i));
+            int e = ExprEnd(t, i + 1); if (e == i + 1) throw Syntax(t[e]);
+            var n = new Node { Kind = s.Upper, A = i + 1, B = e }; i = e;
+            n.Kids.Add(ParseNode(t, ref i));
+            int j = i; while (t[j].T == T.Semi) j++;
+            if (s.Is("IF") && t[j].Is("ELSE")) { i = j + 1; n.Else = ParseNode(t, ref i); }
+            return n;
         }
-        return r;
+        if (s.Is("BEGIN") && !(t[i + 1].Is("TRAN") || t[i + 1].Is("TRANSACTION")))
+        {
+            var n = new Node { Kind = "BLOCK" }; i++;
+            while (true) { while (t[i].T == T.Semi) i++; if (t[i].Is("END")) break; if (t[i].T == T.End) throw Syntax(t[i]); n.Kids.Add(ParseNode(t, ref i)); }
+            i++; return n;
+        }
+        int a = i; i = StmtEnd(t, i); return new Node { Kind = "STMT", A = a, B = i };
+    }
+
+    /// <summary>End (exclusive) of the statement that starts at i.</summary>
+    static int StmtEnd(List<Tok> t, int i)
+    {
+        var s = t[i];
+        if (!(s.T == T.Word && Starters.Contains(s.V))) throw Syntax(s);
+        string kind = s.Upper; i++;
+        if (kind == "CREATE" || kind == "ALTER")
+        {
+            int k = i; if (t[k].Is("OR") && t[k + 1].Is("ALTER")) k += 2;
+            if (t[k].Is("FUNCTION") || t[k].Is("PROCEDURE") || t[k].Is("PROC") || t[k].Is("TRIGGER") || t[k].Is("VIEW"))
+            { while (t[i].T != T.End) i++; return i; }
+        }
+        int depth = 0, cases = 0; bool sawSet = false, sawBody = false;
+        for (; t[i].T != T.End; i++)
+        {
+            var k = t[i];
+            if (k.T == T.LP) { depth++; continue; }
+            if (k.T == T.RP) { if (--depth < 0) throw Syntax(k); continue; }
+            if (depth > 0) continue;
+            if (k.T == T.Semi) break;
+            if (k.T != T.Word) continue;
+            if (k.Is("CASE")) { cases++; continue; }
+            if (k.Is("END")) { if (cases > 0) { cases--; continue; } break; }
+            if (k.Is("ELSE") && cases == 0) break;
+            if (k.Is("VALUES")) { sawBody = true; continue; }
+            if (!Starters.Contains(k.V)) continue;
+            var prev = t[i - 1]; var next = t[i + 1];
+            switch (k.Upper)
+            {
+                case "SELECT":
+                    if (prev.T == T.LP || prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("AS")) continue;
+                    if ((kind == "INSERT" || kind == "WITH") && !sawBody) { sawBody = true; continue; }
+                    break;
+                case "SET":
+                    if (kind == "UPDATE" && !sawSet) { sawSet = true; continue; }
+                    if (prev.Is("DELETE") || prev.Is("UPDATE")) continue;
+                    break;
+                case "UPDATE": case "DELETE":
+                    if (prev.Is("ON") || prev.Is("FOR")) continue;
+                    if (kind == "WITH" && !sawBody) { sawBody = true; continue; }
+                    break;
+                case "INSERT": if (kind == "WITH" && !sawBody) { sawBody = true; continue; } break;
+                case "ALTER": case "DROP": if (next.Is("COLUMN") || next.Is("CONSTRAINT")) continue; break;
+                case "WITH": continue;
+                case "EXEC": case "EXECUTE": if (kind == "INSERT" && !sawBody) { sawBody = true; continue; } break;
+            }
+            break;
+        }
+        if (depth > 0) throw Syntax(t[i]);
+        return i;
     }
 
     // ------------------------------------------------------------------ expressions and queries
