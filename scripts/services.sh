@@ -1,6 +1,7 @@
 #!/bin/bash
 # Starts (up) or stops (down) what the programs and tests need on this machine:
-# an X display (Xvfb :99 when there is none), the SQL Server stand-in (stubs/SqlServer) and the mail server (dovecot).
+# an X display (Xvfb :99 when there is none), the SQL Server stand-in (stubs/SqlServer), the mail server (dovecot)
+# and the licence-server stand-in (stubs/LicenceServer, 127.0.0.1:8089, always refuses).
 cd "$(dirname "$0")/.."
 root=$(pwd)
 case "$1" in
@@ -13,8 +14,12 @@ up)
   fi
   [ -f stubs/SqlServer/run.sh ] && bash stubs/SqlServer/run.sh up
   [ -f stubs/Mail/run.sh ] && bash stubs/Mail/run.sh up
+  if ! pgrep -f "licence_server.py 8089" >/dev/null; then
+    (python3 stubs/LicenceServer/licence_server.py 8089 >/dev/null 2>&1 &)
+  fi
   true ;;
 down)
+  pkill -f "licence_server.py 8089"
   [ -f stubs/Mail/run.sh ] && bash stubs/Mail/run.sh down
   [ -f stubs/SqlServer/run.sh ] && bash stubs/SqlServer/run.sh down
   true ;;

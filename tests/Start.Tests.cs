@@ -148,8 +148,8 @@ namespace Tests
             var otevrene = new List<string>();
             var menu = Ui.Get<MenuStrip>(main, "menuStrip_frmMain");
             IEnumerable<ToolStripMenuItem> Polozky(ToolStripItemCollection c) =>
-                c.OfType<ToolStripMenuItem>().SelectMany(i => i.DropDownItems.Count > 0 ? Polozky(i.DropDownItems) : new[] { i });
-            foreach (var i in Polozky(menu.Items).Where(i => i.Enabled && i.Available && !nezkouset.Any(n => i.Name.EndsWith(n))).ToList())
+                c.OfType<ToolStripMenuItem>().Where(i => i.Available).SelectMany(i => i.DropDownItems.Count > 0 ? Polozky(i.DropDownItems) : new[] { i });
+            foreach (var i in Polozky(menu.Items).Where(i => i.Enabled && !nezkouset.Any(n => i.Name.Contains(n))).ToList())
             {
                 Ui.Answer(() => i.PerformClick(), DialogResult.OK, d => { otevrene.Add(d.GetType().Name); d.Close(); });
                 otevrene.AddRange(main.MdiChildren.Where(f => !(f is frmLogin)).Select(f => f.GetType().Name).Except(otevrene));
@@ -160,6 +160,10 @@ namespace Tests
                 "frmNastaveni_SeznamOddeleni", "frmNastaveni_SeznamPG", "frmNastaveni_SeznamPrichoduOdchodu", "frmNastaveni_SeznamZamestnancu",
                 "frmNastaveni_UzivatelskaNastaveniProgramu", "frmNastaveni_UzivatelskaPrava", "frmNastaveni_ZmenaHesla", "frmSeznamPrichoduOdchodu",
                 "frmUpdateCheck", "frmZalohaDat" }, otevrene.Distinct().OrderBy(n => n, StringComparer.Ordinal));
+
+            Ui.Get<ToolStripMenuItem>(main, "menuStrip_frmMain_Soubor_NewLogin").PerformClick();   // odhlásit: agendy zavřeny, přihlášení
+            Assert.Null(G.intPrihlasenyUzivatelID);
+            Assert.Equal(new[] { "frmLogin" }, main.MdiChildren.Where(f => f.Visible).Select(f => f.GetType().Name));
         }
 
         [Fact]
@@ -182,8 +186,8 @@ namespace Tests
                 Ui.Pump();
                 Assert.True(Ui.Get<Button>(f, "btnAktualizovatAplikaci").Enabled);
 
-                var texts = Ui.Answer(() => Ui.Call(f, "btnAktualizovatAplikaci_Click", null, EventArgs.Empty), DialogResult.No);
-                Assert.Equal(new[] { "Chcete provést zálohu databáze před aktualizací?" }, texts);
+                var texts = Ui.Answer(() => Ui.Call(f, "btnAktualizovatAplikaci_Click", null, EventArgs.Empty), DialogResult.Yes);
+                Assert.Equal("Chcete provést zálohu databáze před aktualizací?", texts[0]);
                 var args = SpustenyProces("Updater.exe");
                 Ui.Pump();
                 Assert.Equal(new[] { url + "/upd", "Update_2099.zip", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Update"),

@@ -14,7 +14,7 @@ namespace RalnoRia
 
         private void treeView_Zamestnanci_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            if (bolFormIsLoading || bolTreeJePlnenPogramem)
+            if (bolTreeJePlnenPogramem)
             {
                 return;
             }

@@ -75,7 +75,7 @@ namespace RalnoRia
             this.PanelBtn.Dock = System.Windows.Forms.DockStyle.Right;
             this.PanelBtn.Location = new System.Drawing.Point(246, 0);
             this.PanelBtn.Name = "PanelBtn";
-            this.PanelBtn.Size = new System.Drawing.Size(112, 112);
+            this.PanelBtn.Size = new System.Drawing.Size(112, 124);
             this.PanelBtn.TabIndex = 12;
             // 
             // btnKonec
@@ -103,7 +103,7 @@ namespace RalnoRia
             this.AcceptButton = this.btnOK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(358, 112);
+            this.ClientSize = new System.Drawing.Size(358, 124);
             this.ControlBox = false;
             this.Controls.Add(this.PanelBtn);
             this.Controls.Add(this.txtHeslo);
