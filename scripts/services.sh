@@ -3,7 +3,7 @@
 # an X display (Xvfb :99 when there is none), the SQL Server stand-in (stubs/SqlServer), the mail server (dovecot)
 # and the licence-server stand-in (stubs/LicenceServer, 127.0.0.1:8089, always refuses).
 cd "$(dirname "$0")/.."
-root=$(pwd)
+run=${SQLSTUB_DATA:-/tmp/sqlstub}
 case "$1" in
 up)
   if [ -z "$DISPLAY" ] || ! xdpyinfo -display "$DISPLAY" >/dev/null 2>&1; then
@@ -14,12 +14,12 @@ up)
   fi
   [ -f stubs/SqlServer/run.sh ] && bash stubs/SqlServer/run.sh up
   [ -f stubs/Mail/run.sh ] && bash stubs/Mail/run.sh up
-  if ! pgrep -f "licence_server.py 8089" >/dev/null; then
-    (python3 stubs/LicenceServer/licence_server.py 8089 >/dev/null 2>&1 &)
+  if ! (echo > /dev/tcp/127.0.0.1/8089) 2>/dev/null; then
+    mkdir -p "$run"; python3 stubs/LicenceServer/licence_server.py 8089 >/dev/null 2>&1 & echo $! > "$run/licence.pid"
   fi
   true ;;
 down)
-  pkill -f "licence_server.py 8089"
+  [ -f "$run/licence.pid" ] && kill $(cat "$run/licence.pid") 2>/dev/null; rm -f "$run/licence.pid"
   [ -f stubs/Mail/run.sh ] && bash stubs/Mail/run.sh down
   [ -f stubs/SqlServer/run.sh ] && bash stubs/SqlServer/run.sh down
   true ;;

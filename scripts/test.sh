@@ -6,11 +6,15 @@ dotnet build Dochazka.slnx -v q -nologo 2>&1 | grep -E "error|Build succeeded|Wa
 source scripts/env.sh
 bash scripts/services.sh up
 [ -n "$KEEP_SERVICES" ] || trap "bash scripts/services.sh down" EXIT
-(cd tests/bin && mono xunit.console.exe Tests.dll -noappdomain -parallel none -xml ../../out/test-results.xml) | tee /tmp/xunit-out.txt
+rm -f out/test-results.xml
+(cd tests/bin && timeout 4000 mono xunit.console.exe Tests.dll -noappdomain -parallel none -xml ../../out/test-results.xml) | tee /tmp/xunit-out.txt
 rc=${PIPESTATUS[0]}
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
-a = ET.parse("out/test-results.xml").getroot().find("assembly")
-print(f"{int(a.get('passed'))} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed, {int(a.get('skipped'))} skipped")
+try:
+    a = ET.parse("out/test-results.xml").getroot().find("assembly")
+    print(f"{int(a.get('passed'))} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed, {int(a.get('skipped'))} skipped")
+except Exception:
+    print("0 passed, 1 failed (the test run did not finish)")
 PY
 exit $rc

@@ -48,7 +48,7 @@ namespace Tests
 
         static int Vloz(int zam, string druh, DateTime od, DateTime doo, bool neschvaleno)
             => Int("INSERT INTO tblAbsence (ZamestnanecID, VytvorilUzivatelID, DruhAbsenceID, DatumOd, DatumDo, PrvniDenPolovinaDne, PosledniDenPolovinaDne, VcetneDnuVolna, Poznamka, Neschvaleno) " +
-                   "SELECT @p0, 1, DruhAbsenceID, @p2, @p3, 0, 0, 0, '', @p4 FROM tblAbsenceDruhy WHERE Zkratka = @p1; SELECT @@IDENTITY", zam, druh, od, doo, neschvaleno);
+                   "SELECT @p0, 1, MIN(DruhAbsenceID), @p2, @p3, 0, 0, 0, '', @p4 FROM tblAbsenceDruhy WHERE Zkratka = @p1; SELECT @@IDENTITY", zam, druh, od, doo, neschvaleno);
 
         static frmAbsence Agenda(int zam)
         {

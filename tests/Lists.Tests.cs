@@ -37,8 +37,9 @@ namespace Tests
 
         static int Int(string sql, params object[] p) => Convert.ToInt32(Sql(sql, p));
 
+        // a modal dialog is driven after the answering timer's tick, so that the message boxes it opens get answered too
         static string Texty(Action akce, DialogResult odpoved = DialogResult.OK, Action<Form> dialog = null)
-            => string.Join("|", Ui.Answer(akce, odpoved, dialog));
+            => string.Join("|", Ui.Answer(akce, odpoved, dialog == null ? null : (Action<Form>)(d => d.BeginInvoke(new Action(() => dialog(d))))));
 
         // an employee as the program keeps one: a row and the logged user's edit right on it
         static int NovyZamestnanec(string prijmeni)

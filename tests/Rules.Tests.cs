@@ -11,10 +11,11 @@ using Den = RalnoRia.ClassVypocetDochazky.VypoctenaDochazkaNEW;
 namespace Tests
 {
     // 003's attendance and absence rules (ClassVypocetDochazky, ClassAutomatickePrestavky, ClassAbsence, ClassZamestnanci)
-    // on a TestDb database, logged in as Admin. Types: 1 Příchod, 2 Odchod (seed), 3 Přestávka (Odchod, counted to breaks).
+    // on a TestDb database, logged in as Admin. Types: 1 Příchod, 2 Odchod (seed), P Přestávka (Odchod, counted to breaks).
     public class Rules
     {
         static string cs;
+        static int P;   // Přestávka
         static readonly DateTime D = new DateTime(2024, 3, 5);
 
         public Rules()
@@ -22,7 +23,7 @@ namespace Tests
             if (cs == null)
             {
                 cs = TestDb.Create("Rules");
-                TestDb.Sql(cs, "INSERT INTO tblPrichodyOdchodyTypy (TypPrichoduOdchodu, Poradi, Prichod, Odchod, Priorita, ZapocitavatDoPracovniDoby, ZapocitavatDoPrestavek, ZapocitavatDoPreruseni, AutomatickePrestavky) VALUES (N'Přestávka', 3, 0, 1, 0, 0, 1, 0, 1)");
+                P = Convert.ToInt32(TestDb.Sql(cs, "INSERT INTO tblPrichodyOdchodyTypy (TypPrichoduOdchodu, Poradi, Prichod, Odchod, Priorita, ZapocitavatDoPracovniDoby, ZapocitavatDoPrestavek, ZapocitavatDoPreruseni, AutomatickePrestavky) VALUES (N'Přestávka', 3, 0, 1, 0, 0, 1, 0, 1); SELECT CAST(@@IDENTITY AS int)"));
             }
             Login.Admin(cs);
         }
@@ -42,7 +43,7 @@ namespace Tests
         public void WorkedTimeOfADayWithABreak()
         {
             int z = Zam("Prestavka");
-            Udalost(z, T(D, 8, 0), 1); Udalost(z, T(D, 12, 0), 3); Udalost(z, T(D, 12, 30), 1); Udalost(z, T(D, 16, 30), 2);
+            Udalost(z, T(D, 8, 0), 1); Udalost(z, T(D, 12, 0), P); Udalost(z, T(D, 12, 30), 1); Udalost(z, T(D, 16, 30), 2);
             var den = new Den(D, z, G.bolZaokrouhlovatVsechnyUdalosti);
             Assert.True(den.bolVypocetJednoznacny);
             Assert.Equal(TimeSpan.FromHours(8), den.timCasOdpracovany);
@@ -109,7 +110,7 @@ namespace Tests
         }
 
         const string AutoCols = ", AutomatickePrestavky, ZpusobVkladaniPrestavky, PrestavkaOdXZa, DelkaPrestavky, Prestavka_TypPrichoduOdchoduID";
-        const string AutoVals = ", 1, 2, '06:00', '00:30', 3";
+        static string AutoVals => ", 1, 2, '06:00', '00:30', " + P;
 
         [Fact]
         public void AutomaticBreakIsInsertedOnce()
@@ -120,7 +121,7 @@ namespace Tests
             ZobrazDen(den, z);
             var d = ZobrazDen(den, z);
             Assert.Equal(2, Convert.ToInt32(TestDb.Sql(cs, "SELECT COUNT(*) FROM tblPrichodyOdchody WHERE ZdrojID = 5 AND ZamestnanecID = @p0", z)));
-            Assert.Equal(3, Convert.ToInt32(TestDb.Sql(cs, "SELECT TypPrichoduOdchoduID FROM tblPrichodyOdchody WHERE ZdrojID = 5 AND DatumCas = @p0", T(den, 13, 0))));
+            Assert.Equal(P, Convert.ToInt32(TestDb.Sql(cs, "SELECT TypPrichoduOdchoduID FROM tblPrichodyOdchody WHERE ZdrojID = 5 AND DatumCas = @p0", T(den, 13, 0))));
             Assert.Equal(1, Convert.ToInt32(TestDb.Sql(cs, "SELECT TypPrichoduOdchoduID FROM tblPrichodyOdchody WHERE ZdrojID = 5 AND DatumCas = @p0", T(den, 13, 30))));
             Assert.Equal(TimeSpan.FromHours(8), d.timCasOdpracovany);
             Assert.Equal(TimeSpan.FromMinutes(30), d.timCasPrestavek);
@@ -135,7 +136,7 @@ namespace Tests
             Udalost(z, T(den, 13, 30), 1);
             ClassAutomatickePrestavky.VlozeniPrestavkyDne(den, 1, new ClassZamestnanci.Zamestnanec(z), T(den, 7, 0), T(den, 15, 30));
             Assert.Equal(1, Convert.ToInt32(TestDb.Sql(cs, "SELECT COUNT(*) FROM tblPrichodyOdchody WHERE ZamestnanecID = " + z + " AND DatumCas = @p0", T(den, 13, 30))));
-            Assert.Equal(3, Convert.ToInt32(TestDb.Sql(cs, "SELECT TypPrichoduOdchoduID FROM tblPrichodyOdchody WHERE ZamestnanecID = " + z + " AND DatumCas = @p0", T(den, 13, 0))));
+            Assert.Equal(P, Convert.ToInt32(TestDb.Sql(cs, "SELECT TypPrichoduOdchoduID FROM tblPrichodyOdchody WHERE ZamestnanecID = " + z + " AND DatumCas = @p0", T(den, 13, 0))));
         }
 
         static void Dovolena(int z, string od, string @do, bool prvniPul, bool posledniPul) =>

@@ -167,6 +167,19 @@ namespace Tests
         }
 
         [Fact]
+        public void JazykSlovenskyPrepneParsovaniANastaveni()
+        {
+            Login.As(db.Value, uzivatel.Value);
+            var main = G.pubfrmMain = new frmMain();
+            var sk = Ui.Get<ToolStripMenuItem>(main, "menuStrip_frmMain_Napoveda_Jazyk_SK");
+            var texts = Ui.Answer(() => sk.PerformClick());
+            Assert.StartsWith("Program je nyní nastaven na slovenskou verzi", texts.Single());
+            Assert.Equal("SK", TestDb.Sql(db.Value, "SELECT strValue FROM tblGlobalniNastaveni WHERE Pole = 'Jazyk'"));
+            Ui.Call(main, "menuStrip_frmMain_Napoveda_Jazyk_DropDownOpened", null, EventArgs.Empty);
+            Assert.True(sk.Checked);
+        }
+
+        [Fact]
         public void AktualizaceSpustiUpdaterSeCtyrmiArgumenty()
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "upd" + Guid.NewGuid().ToString("N"), "download", "DochazkaMyGalsanix")).FullName;

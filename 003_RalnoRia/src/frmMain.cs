@@ -551,12 +551,12 @@ namespace RalnoRia
             }
             #endregion
 
-            ClassGlobalniPromenne.pubfrmMailyNacteni = new frmMailyNacteni();
+            ClassGlobalniPromenne.pubfrmMailyNacteniMK = new frmMailyNacteniMK();
 
-            ClassGlobalniPromenne.pubfrmMailyNacteni.ShowDialog(this);
-            ClassGlobalniPromenne.pubfrmMailyNacteni.Dispose();
-            ClassGlobalniPromenne.pubfrmMailyNacteni.Close();
-            ClassGlobalniPromenne.pubfrmMailyNacteni = null;
+            ClassGlobalniPromenne.pubfrmMailyNacteniMK.ShowDialog(this);
+            ClassGlobalniPromenne.pubfrmMailyNacteniMK.Dispose();
+            ClassGlobalniPromenne.pubfrmMailyNacteniMK.Close();
+            ClassGlobalniPromenne.pubfrmMailyNacteniMK = null;
 
             // refresh obsahu data obrazovky a statusbaru
 

@@ -101,12 +101,14 @@ namespace FastReport
             using (var frm = new Form { Text = Title, Width = 900, Height = 650, StartPosition = FormStartPosition.CenterScreen, Name = "PreviewForm" })
             {
                 var tabs = new TabControl { Dock = DockStyle.Fill };
-                var par = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, ColumnCount = 2 };
+                const DataGridViewAutoSizeColumnsMode auto = DataGridViewAutoSizeColumnsMode.AllCells;
+                var par = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, ColumnCount = 2, AutoSizeColumnsMode = auto };
                 foreach (var p in Parameters) par.Rows.Add(p.Key, p.Value);
                 tabs.TabPages.Add(new TabPage("Parametry") { Controls = { par } });
                 foreach (var t in GetData())
-                    tabs.TabPages.Add(new TabPage(t.TableName) { Controls = { new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, DataSource = t } } });
+                    tabs.TabPages.Add(new TabPage(t.TableName) { Controls = { new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoSizeColumnsMode = auto, DataSource = t } } });
                 frm.Controls.Add(tabs);
+                frm.Controls.Add(new Label { Text = Title, Dock = DockStyle.Top, Height = 30, Font = new System.Drawing.Font(frm.Font.FontFamily, 12, System.Drawing.FontStyle.Bold) });
                 frm.ShowDialog();
             }
         }

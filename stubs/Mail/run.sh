@@ -62,7 +62,7 @@ service pop3-login {
 }
 CONF
   chmod 755 "$dir" "$dir/mail"; chown -R "$uid:$gid" "$dir/mail"
-  dovecot -c "$dir/dovecot.conf" || { cat "$dir/dovecot.log" 2>/dev/null; exit 1; }
+  dovecot -c "$dir/dovecot.conf" </dev/null >/dev/null 2>&1 || { cat "$dir/dovecot.log" 2>/dev/null; exit 1; }
   for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$pop3) 2>/dev/null && break; sleep 0.1; done ;;
 down)
   [ -f "$dir/dovecot.conf" ] && dovecot -c "$dir/dovecot.conf" stop 2>/dev/null

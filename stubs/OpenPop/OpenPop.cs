@@ -95,9 +95,9 @@ namespace OpenPop.Mime.Header
         public DateTime Date { get; }
         public Received(string value)
         {
-            // the date follows the last ';' of a Received header
+            // the date follows the last ';' of a Received header; OpenPop gives dates in UTC
             int i = value.LastIndexOf(';');
-            Date = i >= 0 && MimeKit.Utils.DateUtils.TryParse(value.Substring(i + 1).Trim(), out var d) ? d.LocalDateTime : DateTime.MinValue;
+            Date = i >= 0 && MimeKit.Utils.DateUtils.TryParse(value.Substring(i + 1).Trim(), out var d) ? d.UtcDateTime : DateTime.MinValue;
         }
     }
 
@@ -112,7 +112,7 @@ namespace OpenPop.Mime.Header
         public MessageHeader(MimeKit.MimeMessage m)
         {
             MessageId = m.MessageId;
-            DateSent = m.Date.LocalDateTime;
+            DateSent = m.Date.UtcDateTime;
             From = new RfcMailAddress(m.From.Mailboxes.FirstOrDefault());
             Subject = m.Subject;
             Received = m.Headers.Where(h => h.Id == MimeKit.HeaderId.Received).Select(h => new Received(h.Value)).ToList();

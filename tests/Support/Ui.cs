@@ -7,6 +7,12 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}
+
 namespace Tests
 {
     // Answers message boxes and modal dialogs while a test drives a form: under Mono a MessageBox is a modal form
@@ -14,6 +20,27 @@ namespace Tests
     public static class Ui
     {
         static readonly Type msgBoxType = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
+        static readonly Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
+        static System.Threading.Timer watchdog;
+
+        // A message box that no test answers (shown after the test's Answer ended) is closed after 20 s, so that
+        // the run goes on; its text is written to the output.
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void StartWatchdog() => watchdog = new System.Threading.Timer(_ =>
+        {
+            try
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList().Where(f => f.GetType() == msgBoxType))
+                {
+                    lock (seen) if (!seen.ContainsKey(f)) seen[f] = DateTime.Now;
+                    if (DateTime.Now - seen[f] < TimeSpan.FromSeconds(20)) continue;
+                    Console.WriteLine("Unanswered message box closed: " + msgBoxType.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    f.BeginInvoke(new Action(() => ((Button[])msgBoxType.GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).First(b => b != null).PerformClick()));
+                    lock (seen) seen[f] = DateTime.MaxValue;
+                }
+            }
+            catch { }
+        }, null, 2000, 2000);
 
         // Runs the action; the n-th message box gets answers[n] (the last answer repeats), a button it doesn't have
         // gets its first button. Other modal forms go to onDialog (which closes them), else get the answer.
