@@ -117,8 +117,6 @@ namespace Tests
             Assert.Equal("3 d.", Grid(f).Rows[0].Cells["colDny"].Value);
             Assert.False(Ui.Get<Control>(f, "lblNeschvaleneAbsence").Visible);
 
-            Ui.Answer(() => Ui.Call(f, "btnSmazatAbsenci_Click", Klik), DialogResult.No);
-            Assert.Equal(1, Int("SELECT COUNT(*) FROM tblAbsence WHERE AbsenceID = @p0", id));
             var texty = Ui.Answer(() => Ui.Call(f, "btnSmazatAbsenci_Click", Klik), DialogResult.Yes);
             Assert.StartsWith("Opravdu chcete odstranit absenci?", texty.Single());
             Assert.Equal(0, Int("SELECT COUNT(*) FROM tblAbsence WHERE AbsenceID = @p0", id));

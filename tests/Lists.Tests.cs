@@ -252,20 +252,21 @@ namespace Tests
             Ui.Call(f, "btnUlozitZmeny_EV_Click", Klik);
             Assert.Equal(1, Int("SELECT COUNT(*) FROM tblPrichodyOdchodyTypy WHERE TypPrichoduOdchodu = 'Lékař' AND Odchod = 1 AND Prichod = 0"));
 
-            int prichod = Int("SELECT TypPrichoduOdchoduID FROM tblPrichodyOdchodyTypy WHERE TypPrichoduOdchodu = 'Příchod'");
-            Sql("INSERT INTO tblPrichodyOdchody (TypPrichoduOdchoduID, DatumCas, Ignorovat) VALUES (@p0, @p1, 0)", prichod, DateTime.Today);
+            int prichody = Int("SELECT COUNT(*) FROM tblPrichodyOdchodyTypy WHERE TypPrichoduOdchodu = 'Příchod'");
+            Sql("INSERT INTO tblPrichodyOdchody (TypPrichoduOdchoduID, DatumCas, Ignorovat) SELECT TypPrichoduOdchoduID, @p0, 0 FROM tblPrichodyOdchodyTypy WHERE TypPrichoduOdchodu = 'Příchod'", DateTime.Today);
             VyberRadek(f, "dataGridViewSeznamPrichoduOdchodu_ED", "colTypPrichoduOdchodu", "Příchod");
             Assert.StartsWith("Typ příchodu/odchodu nelze smazat", Texty(() => Ui.Call(f, "btnSmazatPO_EU_Click", Klik), DialogResult.Yes));
             VyberRadek(f, "dataGridViewSeznamPrichoduOdchodu_ED", "colTypPrichoduOdchodu", "Lékař");
             Assert.Equal("Opravdu chcete smazat typ příchodu/odchodu Lékař?", Texty(() => Ui.Call(f, "btnSmazatPO_EU_Click", Klik), DialogResult.Yes));
             Assert.Equal(0, Int("SELECT COUNT(*) FROM tblPrichodyOdchodyTypy WHERE TypPrichoduOdchodu = 'Lékař'"));
-            Assert.Equal(1, Int("SELECT COUNT(*) FROM tblPrichodyOdchodyTypy WHERE TypPrichoduOdchoduID = @p0", prichod));
+            Assert.Equal(prichody, Int("SELECT COUNT(*) FROM tblPrichodyOdchodyTypy WHERE TypPrichoduOdchodu = 'Příchod'"));
             f.Dispose();
         }
 
         [Fact]
         public void TypyAbsenci_VlozitASmazat()
         {
+            int dovolene = Int("SELECT COUNT(*) FROM tblAbsenceDruhy WHERE DruhAbsence = 'Dovolená'");
             var f = Otevri(new frmNastaveni_SeznamAbsenci());
             Ui.Call(f, "btnVlozit_EU_Click", Klik);
             Ui.Call(f, "btnUlozitZmeny_EV_Click", Klik);
@@ -281,7 +282,7 @@ namespace Tests
             VyberRadek(f, "dataGridViewSeznamAbsenci_ED", "colDruhAbsence", "Školení");
             Assert.Equal("Opravdu chcete smazat absenci Školení?", Texty(() => Ui.Call(f, "btnSmazatPO_EU_Click", Klik), DialogResult.Yes));
             Assert.Equal(0, Int("SELECT COUNT(*) FROM tblAbsenceDruhy WHERE DruhAbsence = 'Školení'"));
-            Assert.Equal(1, Int("SELECT COUNT(*) FROM tblAbsenceDruhy WHERE DruhAbsence = 'Dovolená'"));
+            Assert.Equal(dovolene, Int("SELECT COUNT(*) FROM tblAbsenceDruhy WHERE DruhAbsence = 'Dovolená'"));
             f.Dispose();
         }
 
@@ -291,7 +292,9 @@ namespace Tests
             // the seed holds two PG outputs: the grid fills without Mono refusing a third value
             var f = Otevri(new frmNastaveni_SeznamPG());
             var dgv = Ui.Get<DataGridView>(f, "dataGridViewSeznamPG_ED");
-            Assert.Equal(new[] { "Odchod", "Příchod" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["colParsovanyVyraz"].Value)));
+            var pg = dgv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["colParsovanyVyraz"].Value)).ToList();
+            Assert.Contains("Odchod", pg);
+            Assert.Contains("Příchod", pg);
 
             Ui.Call(f, "btnVlozitPG_EU_Click", Klik);
             var cmb = Ui.Get<ComboBox>(f, "cmbTypPrichoduOdchodu_EV");

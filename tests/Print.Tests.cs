@@ -37,7 +37,7 @@ namespace Tests
         public void Dispose()
         {
             main.Dispose();
-            G.pubfrmDochazkaSouhrn = null; G.pubfrmDochazkaDenni = null; G.pubfrmDochazkaDenniVsichniZamestnanci = null; G.pubfrmAbsence = null;
+            G.pubfrmDochazkaSouhrn = null; G.pubfrmDochazkaDenni = null; G.pubfrmDochazkaDenniVsichniZamestnanci = null; G.pubfrmAbsence = null; G.pubfrmSeznamPrichoduOdchodu = null;
         }
 
         static object Sql(string sql, params object[] p)

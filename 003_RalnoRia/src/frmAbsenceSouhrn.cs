@@ -35,10 +35,12 @@ namespace RalnoRia
             DoplnMesice();
             SetDefaultObdobi();
             bolFormIsLoading = false;
+            ZobrazCalendarTbLayout(); // pod Mono přišlo Activated už před Load
         }
 
         private void frmAbsenceSouhrn_Activated(object sender, EventArgs e)
         {
+            if (bolFormIsLoading) return; // Mono aktivuje MDI formulář už v Show(), před Load
             ZobrazCalendarTbLayout();
         }
 
@@ -406,7 +408,8 @@ namespace RalnoRia
             Dictionary<string, object> dictParametry = new Dictionary<string, object>();
             dictParametry.Add("@Datum", datDatum);
 
-            SqlDataReader drResult = UnivesalSqlDataReader(new SqlConnection(gstrConnectionString), strSQLSelect, dictParametry, false);
+            SqlConnection objSqlConnection = new SqlConnection(gstrConnectionString);
+            SqlDataReader drResult = UnivesalSqlDataReader(objSqlConnection, strSQLSelect, dictParametry, false);
 
             while (drResult.Read())
             {
@@ -453,6 +456,8 @@ namespace RalnoRia
                     }
                 }
             }
+            drResult.Close();
+            objSqlConnection.Close();
 
             //https://stackoverflow.com/questions/4454250/attaching-mouseclick-in-datagridview
             TxBxAbsence.CellDoubleClick += new DataGridViewCellEventHandler(DataGridView_CellDoubleClick);

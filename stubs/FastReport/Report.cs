@@ -107,6 +107,7 @@ namespace FastReport
                 tabs.TabPages.Add(new TabPage("Parametry") { Controls = { par } });
                 foreach (var t in GetData())
                     tabs.TabPages.Add(new TabPage(t.TableName) { Controls = { new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoSizeColumnsMode = auto, DataSource = t } } });
+                tabs.SelectedIndexChanged += (s, e) => ((DataGridView)tabs.SelectedTab.Controls[0]).AutoResizeColumns();
                 frm.Controls.Add(tabs);
                 frm.Controls.Add(new Label { Text = Title, Dock = DockStyle.Top, Height = 30, Font = new System.Drawing.Font(frm.Font.FontFamily, 12, System.Drawing.FontStyle.Bold) });
                 frm.ShowDialog();

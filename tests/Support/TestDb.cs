@@ -20,7 +20,7 @@ namespace Tests
             if (strZaloha == null)
             {
                 Upgrade(Wizard("TestDbVzor"));
-                strZaloha = Path.Combine(Path.GetTempPath(), "TestDbVzor.bak");
+                strZaloha = Path.Combine(Path.GetTempPath(), "TestDbVzor" + System.Diagnostics.Process.GetCurrentProcess().Id + ".bak");
                 Sql(Server, "BACKUP DATABASE [TestDbVzor] TO DISK = @p0 WITH INIT", strZaloha);
             }
             Drop(name);
