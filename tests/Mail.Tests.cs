@@ -155,12 +155,13 @@ namespace Tests
                 "\"" + den + " 15:45:00\";\"Uživatel 5: Jan Novák\";\"PG 3: Odchod Zap.\";\"\"\r\n", Encoding.GetEncoding(1250));
             main.ZobrazFrmMailyZpracovani();
             var agenda = G.pubfrmMailyZpracovani;
-            var texts = Ui.Answer(() => Ui.Call(agenda, "btnImportJLink_Click", null, EventArgs.Empty), DialogResult.OK, d =>
+            var texts = new List<string>();
+            Ui.Answer(() => Ui.Call(agenda, "btnImportJLink_Click", null, EventArgs.Empty), DialogResult.OK, d =>
             {
                 Ui.Get<TextBox>(d, "txtSoubor").Text = csv;
                 Ui.Call(d, "NactiDataCSV");
                 Ui.Call(d, "VybratVsechnyPolozky");
-                Ui.Call(d, "btnImportovatUdalosti_Click", null, EventArgs.Empty);
+                texts = Ui.Answer(() => Ui.Call(d, "btnImportovatUdalosti_Click", null, EventArgs.Empty));
             });
             Assert.Equal(new[] { "Počet importovaných událostí: 2" }, texts);
             Assert.Equal(new[] { "Nezpracováno", "Nezpracováno" }, agenda.dataGridViewMaily.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colStavZpracovani"].Value));

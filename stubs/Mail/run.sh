@@ -24,6 +24,9 @@ listen = 127.0.0.1
 ssl = no
 disable_plaintext_auth = no
 auth_mechanisms = plain login
+# tests log in wrongly on purpose: no growing delay for this machine
+login_trusted_networks = 127.0.0.0/8
+auth_failure_delay = 0
 first_valid_uid = 1
 default_login_user = $( [ "$me" = root ] && echo dovenull || echo "$me" )
 default_internal_user = $( [ "$me" = root ] && echo dovecot || echo "$me" )
@@ -42,6 +45,11 @@ namespace inbox {
   mailbox Trash {
     special_use = \Trash
     auto = create
+  }
+}
+service anvil {
+  unix_listener anvil-auth-penalty {
+    mode = 0
   }
 }
 service imap-login {

@@ -37,6 +37,8 @@ namespace OpenPop.Pop3
 
         public void Authenticate(string username, string password, AuthenticationMethod authenticationMethod)
         {
+            // UsernameAndPassword: plain USER/PASS as OpenPop sends it, no SASL
+            if (authenticationMethod == AuthenticationMethod.UsernameAndPassword) client.AuthenticationMechanisms.Clear();
             try { client.Authenticate(username, password); }
             catch (AuthenticationException e) when (e.Message.IndexOf("[IN-USE]", StringComparison.OrdinalIgnoreCase) >= 0 || e.Message.IndexOf("[LOGIN-DELAY]", StringComparison.OrdinalIgnoreCase) >= 0)
             { throw new LoginDelayException(e); }
