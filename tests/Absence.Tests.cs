@@ -174,8 +174,8 @@ namespace Tests
                 cmb.SelectedItem = cmb.Items.Cast<object>().First(i => i.ToString() == "Placené volno");
                 Ui.Get<TextBox>(d, "txtAbsenceOd_ED").Text = $"{Po.AddDays(7):dd.MM.yyyy}";
                 Ui.Get<TextBox>(d, "txtAbsenceDo_ED").Text = $"{Po.AddDays(8):dd.MM.yyyy}";
-                Ui.Call(d, "btnVlozitHromadneAbsence_Click", Klik);
-                d.Close();
+                // clicked after this answer returns, so that the count message gets answered too
+                d.BeginInvoke((Action)(() => { Ui.Call(d, "btnVlozitHromadneAbsence_Click", Klik); d.Close(); }));
             });
             Assert.Contains("Celkový počet vložených záznamů: 2", texty.Single());
             Assert.Equal(2, Int("SELECT COUNT(*) FROM tblAbsence WHERE ZamestnanecID IN (@p0, @p1) AND DatumOd = @p2 AND DatumDo = @p3", a, b, Po.AddDays(7), Po.AddDays(8)));

@@ -139,7 +139,9 @@ namespace Tests
         {
             Nastav("IMAP", 143, "Heslo.123");
             VlozMail(dochazkaJana);
-            Assert.Empty(Stahni("toolStripButton_StahnoutDochazkuMK_Click", d => Assert.IsType<frmMailyNacteniMK>(d)));
+            var okna = new List<Type>();
+            Assert.Empty(Stahni("toolStripButton_StahnoutDochazkuMK_Click", d => okna.Add(d.GetType())));
+            Assert.Equal(new[] { typeof(frmMailyNacteniMK) }, okna);
             Assert.Equal(1, Udalosti(jan, 1, 7.5, 1));
             Assert.Equal(1, Udalosti(jan, 2, 15.75, 1));
             Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM tblMailyPrijate WHERE StavZpracovani = 1")));

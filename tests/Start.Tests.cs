@@ -149,11 +149,15 @@ namespace Tests
             var menu = Ui.Get<MenuStrip>(main, "menuStrip_frmMain");
             IEnumerable<ToolStripMenuItem> Polozky(ToolStripItemCollection c) =>
                 c.OfType<ToolStripMenuItem>().Where(i => i.Available).SelectMany(i => i.DropDownItems.Count > 0 ? Polozky(i.DropDownItems) : new[] { i });
+            var hlidac = new System.Windows.Forms.Timer { Interval = 3000 };   // a dialog that failed to show would block: end it (the test then fails)
+            hlidac.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.Visible).ToList().ForEach(f => f.DialogResult = DialogResult.Abort);
+            hlidac.Start();
             foreach (var i in Polozky(menu.Items).Where(i => i.Enabled && !nezkouset.Any(n => i.Name.Contains(n))).ToList())
             {
                 Ui.Answer(() => i.PerformClick(), DialogResult.OK, d => { otevrene.Add(d.GetType().Name); d.Close(); });
                 otevrene.AddRange(main.MdiChildren.Where(f => !(f is frmLogin)).Select(f => f.GetType().Name).Except(otevrene));
             }
+            hlidac.Dispose();
             Assert.Equal(new[] { "frmAboutBox", "frmAbsence", "frmAbsenceSouhrn", "frmDochazkaDenni", "frmDochazkaDenniVsichniZamestnanci",
                 "frmDochazkaSouhrn", "frmHromadneVlozeneZaznamy", "frmLicenceVlozeni", "frmLog_ChybyZpracovaniMailu", "frmLog_StazeniMailu",
                 "frmLog_UzivatelePristupy", "frmMailyZpracovani", "frmNastaveni_GlobalniNastaveniPogramu", "frmNastaveni_SeznamAbsenci",
@@ -161,7 +165,19 @@ namespace Tests
                 "frmNastaveni_UzivatelskaNastaveniProgramu", "frmNastaveni_UzivatelskaPrava", "frmNastaveni_ZmenaHesla", "frmSeznamPrichoduOdchodu",
                 "frmUpdateCheck", "frmZalohaDat" }, otevrene.Distinct().OrderBy(n => n, StringComparer.Ordinal));
 
-            Ui.Get<ToolStripMenuItem>(main, "menuStrip_frmMain_Soubor_NewLogin").PerformClick();   // odhlásit: agendy zavřeny, přihlášení
+        }
+
+        [Fact]
+        public void OdhlaseniZavreAgendyAZobraziPrihlaseni()
+        {
+            Login.As(db.Value, uzivatel.Value);
+            var main = G.pubfrmMain = new frmMain();
+            main.Show();
+            Ui.Pump();
+            main.MdiChildren.Single(f => f is frmLogin).Close();   // as a successful login closes it
+            Ui.Answer(() => main.ZobrazFrmDochazkaDenni());
+            Assert.Contains(main.MdiChildren, f => f is frmDochazkaDenni);
+            Ui.Get<ToolStripMenuItem>(main, "menuStrip_frmMain_Soubor_NewLogin").PerformClick();
             Assert.Null(G.intPrihlasenyUzivatelID);
             Assert.Equal(new[] { "frmLogin" }, main.MdiChildren.Where(f => f.Visible).Select(f => f.GetType().Name));
         }
