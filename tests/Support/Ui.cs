@@ -22,6 +22,15 @@ namespace Tests
         static readonly Type msgBoxType = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
         static readonly Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
         static System.Threading.Timer watchdog;
+        static readonly Dictionary<MessageBoxButtons, DialogResult[]> Results = new Dictionary<MessageBoxButtons, DialogResult[]>
+        {
+            [MessageBoxButtons.OK] = new[] { DialogResult.OK },
+            [MessageBoxButtons.OKCancel] = new[] { DialogResult.OK, DialogResult.Cancel },
+            [MessageBoxButtons.AbortRetryIgnore] = new[] { DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore },
+            [MessageBoxButtons.YesNoCancel] = new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel },
+            [MessageBoxButtons.YesNo] = new[] { DialogResult.Yes, DialogResult.No },
+            [MessageBoxButtons.RetryCancel] = new[] { DialogResult.Retry, DialogResult.Cancel },
+        };
 
         // A message box that no test answers (shown after the test's Answer ended) is closed after 20 s, so that
         // the run goes on; its text is written to the output.
@@ -60,8 +69,9 @@ namespace Tests
                     {
                         texts.Add((string)msgBoxType.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                         var answer = answers.Length == 0 ? DialogResult.OK : answers[Math.Min(texts.Count - 1, answers.Length - 1)];
-                        var buttons = ((Button[])msgBoxType.GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Where(b => b != null).ToList();
-                        (buttons.FirstOrDefault(b => b.DialogResult == answer) ?? buttons.First()).PerformClick();
+                        // Mono's message box buttons carry no DialogResult: the results its buttons give
+                        var results = Results[(MessageBoxButtons)msgBoxType.GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)];
+                        f.DialogResult = results.Contains(answer) ? answer : results[0];
                     }
                     else if (onDialog != null)
                         onDialog(f);
