@@ -146,13 +146,14 @@ namespace Tests
         public void NovyUzivatel_SHeslem_SePrihlasi()
         {
             var f = OknoPrav();
-            string texty = Texty(() => Ui.Call(f, "btnPridatUzivatele_Click", Klik), DialogResult.OK, d =>
+            string texty = null;
+            Texty(() => Ui.Call(f, "btnPridatUzivatele_Click", Klik), DialogResult.OK, d =>
             {
                 Ui.Get<TextBox>(d, "txtUzivatelJmeno").Text = "Jana Nová";
                 Ui.Get<TextBox>(d, "txtUzivatelLogin").Text = "jana";
                 Ui.Get<TextBox>(d, "txtNoveHeslo").Text = "Jana.123";
                 Ui.Get<TextBox>(d, "txtNoveHesloPotvrzeni").Text = "Jana.123";
-                Ui.Call(d, "btnOK_Click", Klik);
+                texty = Texty(() => Ui.Call(d, "btnOK_Click", Klik));
             });
             Assert.Equal("Uživatel byl přidán. Nastavte novému uživateli oprávnění.", texty);
             // the new user is the selected one, ready for his rights
@@ -202,8 +203,9 @@ namespace Tests
         [Fact]
         public void Prava_VlozeniBezKopie()
         {
+            int karel = NovyUzivatel("karel", "x");
             var f = OknoPrav();
-            VyberUzivatele(f, NovyUzivatel("karel", "x"));
+            VyberUzivatele(f, karel);
             Assert.Equal("Nejprve musíte zkopírovat práva nějakého uživatele", Texty(() => Ui.Call(f, "btnVloziPrava_Click", Klik)));
             f.Close();
         }
@@ -215,12 +217,13 @@ namespace Tests
             var f = OknoPrav();
             VyberUzivatele(f, id);
             bool puvodniZakazano = true;
-            string texty = Texty(() => Ui.Call(f, "btnResetHesla_Click", Klik), DialogResult.OK, d =>
+            string texty = null;
+            Texty(() => Ui.Call(f, "btnResetHesla_Click", Klik), DialogResult.OK, d =>
             {
                 puvodniZakazano = !Ui.Get<TextBox>(d, "txtPuvodniHeslo").Enabled;
                 Ui.Get<TextBox>(d, "txtNoveHeslo").Text = "Nove.2";
                 Ui.Get<TextBox>(d, "txtNoveHesloPotvrzeni").Text = "Nove.2";
-                Ui.Call(d, "btnOK_Click", Klik);
+                texty = Texty(() => Ui.Call(d, "btnOK_Click", Klik));
             });
             Assert.True(puvodniZakazano);
             Assert.Equal("Heslo bylo změněno.", texty);

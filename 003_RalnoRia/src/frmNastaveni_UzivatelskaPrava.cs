@@ -130,7 +130,8 @@ namespace RalnoRia
         /// </summary>
         public void dataGridView_Uzivatele_SelectionChanged(object sender, EventArgs e)
         {
-            if (bolNovePlneniDGV)
+            // Mono: při zobrazení formuláře se výběr v mřížce zruší (CurrentRow = null)
+            if (bolNovePlneniDGV || dataGridView_Uzivatele.CurrentRow == null)
             {
                 return;
             }
