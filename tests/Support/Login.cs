@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Data.SqlClient;
 using RalnoRia;
 using G = RalnoRia.ClassGlobalniPromenne;
@@ -10,6 +11,10 @@ namespace Tests
     {
         public static void As(string connectionString, int userId)
         {
+            // as after a start: no form of an earlier test is open
+            foreach (var f in typeof(G).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+                .Where(f => typeof(System.Windows.Forms.Form).IsAssignableFrom(f.FieldType)))
+                f.SetValue(null, null);
             var b = new SqlConnectionStringBuilder(connectionString);
             string catalog = b.InitialCatalog;
             b.Remove("Initial Catalog");
