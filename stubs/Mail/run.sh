@@ -10,6 +10,8 @@ user=${MAIL_USER:-dochazka}; pass=${MAIL_PASSWORD:-Heslo.123}
 case "$1" in
 up)
   [ -f "$dir/run/master.pid" ] && kill -0 "$(cat "$dir/run/master.pid")" 2>/dev/null && exit 0
+  # a new start begins with an empty mailbox: the tests fill it
+  rm -rf "$dir/mail"
   mkdir -p "$dir/run" "$dir/state" "$dir/mail/$user"/{new,cur,tmp}
   me=$(id -un); uid=$(id -u); gid=$(id -g)
   # dovecot won't run mail as root: as root the mailbox belongs to the user "mail"
