@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using RalnoRia;
@@ -22,16 +21,7 @@ namespace Tests
             Login.As(cs, 1);
         }
 
-        static object Sql(string sql, params object[] p)
-        {
-            using (var cn = new SqlConnection(cs))
-            {
-                cn.Open();
-                var cmd = new SqlCommand(sql, cn);
-                for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("@p" + i, p[i]);
-                return cmd.ExecuteScalar();
-            }
-        }
+        static object Sql(string sql, params object[] p) => TestDb.Sql(cs, sql, p);
 
         static int Int(string sql, params object[] p) => Convert.ToInt32(Sql(sql, p));
 

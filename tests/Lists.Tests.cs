@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -24,16 +23,7 @@ namespace Tests
             Login.Admin(cs);
         }
 
-        static object Sql(string sql, params object[] p)
-        {
-            using (var cn = new SqlConnection(cs))
-            {
-                cn.Open();
-                var cmd = new SqlCommand(sql, cn);
-                for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("@p" + i, p[i]);
-                return cmd.ExecuteScalar();
-            }
-        }
+        static object Sql(string sql, params object[] p) => TestDb.Sql(cs, sql, p);
 
         static int Int(string sql, params object[] p) => Convert.ToInt32(Sql(sql, p));
 

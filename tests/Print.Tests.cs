@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -40,16 +39,7 @@ namespace Tests
             G.pubfrmDochazkaSouhrn = null; G.pubfrmDochazkaDenni = null; G.pubfrmDochazkaDenniVsichniZamestnanci = null; G.pubfrmAbsence = null; G.pubfrmSeznamPrichoduOdchodu = null;
         }
 
-        static object Sql(string sql, params object[] p)
-        {
-            using (var cn = new SqlConnection(cs))
-            {
-                cn.Open();
-                var cmd = new SqlCommand(sql, cn);
-                for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("@p" + i, p[i]);
-                return cmd.ExecuteScalar();
-            }
-        }
+        static object Sql(string sql, params object[] p) => TestDb.Sql(cs, sql, p);
 
         static int Int(string sql, params object[] p) => Convert.ToInt32(Sql(sql, p));
 

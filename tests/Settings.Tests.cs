@@ -24,16 +24,7 @@ namespace Tests
             if (G.pubfrmMain == null) G.pubfrmMain = new frmMain();
         }
 
-        static object Sql(string sql, params object[] p)
-        {
-            using (var cn = new SqlConnection(cs))
-            {
-                cn.Open();
-                var cmd = new SqlCommand(sql, cn);
-                for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("@p" + i, p[i]);
-                return cmd.ExecuteScalar();
-            }
-        }
+        static object Sql(string sql, params object[] p) => TestDb.Sql(cs, sql, p);
 
         static int Int(string sql, params object[] p) => Convert.ToInt32(Sql(sql, p));
 

@@ -62,15 +62,15 @@ namespace Tests
 
         internal static string Cs(string name) => Server + ";Initial Catalog=" + name;
 
-        /// <summary>Runs one batch and returns the first value; p0 is passed as the parameter @p0.</summary>
-        public static object Sql(string cs, string sql, object p0 = null)
+        /// <summary>Runs one batch and returns the first value; p[i] is passed as the parameter @pi.</summary>
+        public static object Sql(string cs, string sql, params object[] p)
         {
             using (var conn = new SqlConnection(cs))
             {
                 conn.Open();
                 using (var cmd = new SqlCommand(sql, conn))
                 {
-                    if (p0 != null) cmd.Parameters.AddWithValue("@p0", p0);
+                    for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("@p" + i, p[i]);
                     return cmd.ExecuteScalar();
                 }
             }
