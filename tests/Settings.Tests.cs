@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
@@ -189,6 +190,38 @@ namespace Tests
             VyberUzivatele(f, 1);
             Assert.Equal("Pokud jste přihlášen jako 'Admin', nelze editovat práva administrátora.", Texty(() => Ui.Call(f, "btnNastavitPrava_Click", Klik)));
             f.Close();
+        }
+
+        [Fact]
+        public void Prava_OtazkaNaUlozeniJenPoZmene()
+        {
+            int hana = NovyUzivatel("hana", "x");
+            int jan = Int("INSERT INTO tblZamestnanci (Jmeno, Prijmeni, JmenoGalsanix) VALUES ('Jan', 'Právník', 'Právník'); SELECT @@IDENTITY");
+            var polozka = Ui.Get<ToolStripMenuItem>(G.pubfrmMain, "menuStrip_frmMain_Nastaveni_UzivatelePrava");
+            // the questions asked from the menu item to the form's close, each answered No
+            List<string> Otazky(Action<frmNastaveni_UzivatelskaPrava> akce)
+            {
+                var texty = new List<string>();
+                texty.AddRange(Ui.Answer(() => polozka.PerformClick(), DialogResult.No, d =>
+                {
+                    texty.AddRange(Ui.Answer(() => akce((frmNastaveni_UzivatelskaPrava)d), DialogResult.No));
+                    d.Close();
+                }));
+                return texty;
+            }
+
+            // opened, another user and back, closed: nothing was changed, nothing is asked
+            Assert.Empty(Otazky(f => { VyberUzivatele(f, hana); VyberUzivatele(f, 1); }));
+
+            // a tick in the employee rights, then another user: the question comes
+            var otazky = Otazky(f =>
+            {
+                VyberUzivatele(f, hana);
+                var dgv = Ui.Get<DataGridView>(f, "dataGridView_Zamestnanci");
+                dgv.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == jan).Cells["colZobrazeni"].Value = true;
+                VyberUzivatele(f, 1);
+            });
+            Assert.StartsWith("Práva uživatele ", otazky.Single());
         }
 
         [Fact]

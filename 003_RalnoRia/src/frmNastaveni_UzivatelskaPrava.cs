@@ -145,7 +145,9 @@ namespace RalnoRia
             // ClassZamestnanci using the same ID and the inactive-employees filter.
             ZobrazTreeViewSeznamPrav();
             ClassZamestnanci.dictUzivatelskaPravaNaZamestnance2Fill(intVybranyUzivatelID);
+            bolDgvCheckBoxOznacenProgramove = true;
             ClassZamestnanci.ZobrazitZamestnanceVeZvolenemObdobi2(this.dataGridView_Zamestnanci, intVybranyUzivatelID, chkZobrazitNeaktivniZamestnance.Checked);
+            bolDgvCheckBoxOznacenProgramove = false;
         }
 
         /// <summary>
@@ -1189,7 +1191,9 @@ namespace RalnoRia
         /// </summary>
         private void chkZobrazitNeaktivniZamestnance_CheckedChanged(object sender, EventArgs e)
         {
+            bolDgvCheckBoxOznacenProgramove = true;
             ClassZamestnanci.ZobrazitZamestnanceVeZvolenemObdobi2(this.dataGridView_Zamestnanci, intVybranyUzivatelID, chkZobrazitNeaktivniZamestnance.Checked);
+            bolDgvCheckBoxOznacenProgramove = false;
         }
 
         /// <summary>

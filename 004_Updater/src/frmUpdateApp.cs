@@ -22,9 +22,16 @@ namespace Updater
             //Je potřeba ukončit proces aplikace
             foreach (Process p in Process.GetProcesses())
             {
-                if (p.ProcessName.ToLower().CompareTo("ralnoria") == 0)
+                try
                 {
-                    p.Kill();
+                    if (p.ProcessName.ToLower().CompareTo("ralnoria") == 0)
+                    {
+                        p.Kill();
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                    //Proces mezitím skončil
                 }
             }
             lbluserInfo.Refresh();

@@ -41,7 +41,6 @@ namespace Tests
         /// <summary>Runs 001 on the database as CyreTec.exe does for a one-database install; returns its window (grid, label).</summary>
         internal static CyreTec.frmAppUpdater Upgrade(string cs)
         {
-            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Update"));
             CyreTec.ClassGlobalniPromenne.gstrConnectionString = cs;
             CyreTec.ClassGlobalniPromenne.gstrConnectionStringCfgDB = cs;
             CyreTec.ClassGlobalniPromenne.gstrConnectionStringDataDB = cs;
