@@ -69,7 +69,8 @@ namespace CyreTec
 
             try
             {
-                var conn = new SqlConnection(strCS);
+                using (var conn = new SqlConnection(strCS))
+                {
                 conn.Open();
 
                 foreach (string c in commandStrings)
@@ -86,6 +87,7 @@ namespace CyreTec
                     }
                 }
                 conn.Close();
+                }
             }
             catch
             {
@@ -109,7 +111,8 @@ namespace CyreTec
         {
             try
             {
-                SqlConnection dbConn = new SqlConnection(strCS);
+                using (SqlConnection dbConn = new SqlConnection(strCS))
+                {
                 dbConn.Open();
                 using (SqlCommand command = new SqlCommand(strSQL, dbConn))
                 {
@@ -125,6 +128,7 @@ namespace CyreTec
                     command.ExecuteNonQuery();
                 }
                 dbConn.Close();
+                }
                 return true;
             }
             catch
@@ -244,7 +248,8 @@ namespace CyreTec
             var strSQL = "SELECT TOP(1) DatabazeJmeno FROM tblDatabaze";
             try     //pokud bude řetěezec chybný, vrací false
             {
-                var conn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
+                using (var conn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString))
+                {
                 conn.Open();
                 using (var cmd = new SqlCommand(strSQL, conn))
                 {
@@ -253,6 +258,8 @@ namespace CyreTec
                     strDataDBName = (string)cmd.ExecuteScalar();
                 }
                 conn.Close();
+                }
+                if (strDataDBName == null) throw new InvalidOperationException();
                 ClassGlobalniPromenne.gstrConnectionStringCfgDB = ClassGlobalniPromenne.gstrConnectionString;
                 ClassGlobalniPromenne.gstrConnectionStringDataDB = ClassGlobalniPromenne.gstrConnectionStringAllDB + "; Initial Catalog = " + strDataDBName;
                 ClassGlobalniPromenne.strDataDB = "[" + strDataDBName + "]";
