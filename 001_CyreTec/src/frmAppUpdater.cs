@@ -20,6 +20,8 @@ namespace CyreTec
     {
 
         #region "Konstruktor, destruktor"
+        private bool bolCfgUpdateOdmitnut = false;
+
         public frmAppUpdater()
         {
             InitializeComponent();
@@ -45,13 +47,14 @@ namespace CyreTec
             if (ClassGlobalniPromenne.bolOld2DBApp)     //pokud není konfigurační databáze na stejném SQL serverem jako databáze firemních dat (přechází na 100% z 2DB na 1DB)
             {
                 Update2DBCfgDB();        //update konfigurační databáze - je třeba poté znovu načíst řetězec
+                if (bolCfgUpdateOdmitnut) return;
             }
             // A true result means at least one data stage reported success (or the 2DB-to-1DB
-            // stage was entered); false means nothing ran, or the installed version was below the
-            // minimum.
+            // stage was entered), or the installed version was below the minimum and the error flag
+            // was set; false means nothing ran.
             if (UpdateDataDB())
             {
-                // This form only reads the global error flag; the code that sets it is elsewhere.
+                // Apart from the minimum-version rejection in UpdateDataDB, the global error flag is set elsewhere.
                 if (ClassGlobalniPromenne.bolPriUpdatuDosloKChybe == true)
                 {
                     lblDatabazeVysledek.BackColor = Color.Tomato;
@@ -104,6 +107,7 @@ namespace CyreTec
                 strUpdateLogTXT = strUpdateLogTXT + DateTime.Now.ToString() + " instalovanou verzi aplikace (strukturu dat) " + strCfgDBAktualniStruktura + " nelze updatovat, minimální verze aplikace je " + strAppVersionMuzeUpdatovat + Environment.NewLine;
                 strUpdateLogTXT = strUpdateLogTXT + "--------------------------------------------------------------------------------" + Environment.NewLine;
                 ClassUpdateAplikace.LogPrubehuUpdatu(strUpdateLogTXT);
+                bolCfgUpdateOdmitnut = true;
                 Application.Exit();
                 return;
             }
@@ -150,7 +154,9 @@ namespace CyreTec
                 strUpdateLogTXT = strUpdateLogTXT + DateTime.Now.ToString() + " instalovanou verzi aplikace (strukturu dat) " + intFirmaAktualniStruktura.ToString() + " nelze updatovat, minimální verze aplikace je " + strAppVersionMuzeUpdatovat + Environment.NewLine;
                 strUpdateLogTXT = strUpdateLogTXT + "--------------------------------------------------------------------------------" + Environment.NewLine;
                 ClassUpdateAplikace.LogPrubehuUpdatu(strUpdateLogTXT);
-                return bolShowMessage;
+                ClassGlobalniPromenne.bolPriUpdatuDosloKChybe = true;
+                Application.Exit();
+                return true;
             }
             //start updatu, začíná se od vysledka z funkce intAktualniStruktura
 
