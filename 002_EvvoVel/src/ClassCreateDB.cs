@@ -30,8 +30,8 @@ namespace EvvoVel
         /// </summary>
         public enum TypUdalosti { OK = 0, Error = 1 }
         /// <summary>
-        /// Builds an ADO.NET connection string by concatenating keywords, with the values appended
-        /// as given and no quoting. With SQL Server authentication and an empty user name it
+        /// Builds an ADO.NET connection string by concatenating keywords, with the user name and
+        /// password quoted where their text needs it. With SQL Server authentication and an empty user name it
         /// returns the empty string, which TestSQLServerConnection treats as a failed test.
         /// Example: server srv, empty catalog, user u, empty password and bolUseIntegratedSecurity
         /// false give Data Source=srv;User ID=u. The same server with integrated security gives
@@ -55,10 +55,10 @@ namespace EvvoVel
                     // An empty catalog leaves the Initial Catalog keyword out entirely, so the
                     // server opens the login's default database.
                     if (!string.IsNullOrEmpty(strInitialCatalog)) cnStr = cnStr + ";Initial Catalog=" + strInitialCatalog;
-                    cnStr = cnStr + ";User ID=" + strUserName;
+                    cnStr = cnStr + ";User ID=" + HodnotaDoCS(strUserName);
                     // The Password keyword is omitted when the password is empty, so a blank
                     // password produces a string with User ID only.
-                    if (!string.IsNullOrEmpty(strPassword)) cnStr = cnStr + ";Password=" + strPassword;
+                    if (!string.IsNullOrEmpty(strPassword)) cnStr = cnStr + ";Password=" + HodnotaDoCS(strPassword);
                 }
             }
             else
@@ -70,6 +70,14 @@ namespace EvvoVel
                 cnStr = cnStr + ";Integrated Security=True";
             }
             return cnStr;
+        }
+        private static string HodnotaDoCS(string strHodnota)
+        {
+            // hodnota, kterou řetězec přečte zpět beze změny, se nechá, jak je
+            if (strHodnota.IndexOf(';') < 0 && !strHodnota.StartsWith("'") && !strHodnota.StartsWith("\"") && strHodnota.Trim() == strHodnota) return strHodnota;
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            System.Data.Common.DbConnectionStringBuilder.AppendKeyValuePair(sb, "x", strHodnota);
+            return sb.ToString().Substring(2);
         }
         /// <summary>
         /// Opens a connection and disposes it only to prove that the string works. bolShowUserInfo
@@ -303,6 +311,8 @@ namespace EvvoVel
             {
                 return; // při otevírání databáze se vůbec nepodařilo spojit s databází, končím
             }
+            try
+            {
             using (SqlCommand cmd1 = new SqlCommand(strSQLSelect, cn1))
             {
                 SqlDataReader data = cmd1.ExecuteReader();
@@ -333,6 +343,8 @@ namespace EvvoVel
                 // command while a reader is open on it.
                 SqlConnection cn2 = new SqlConnection(cnStrWithCatalog);
                 cn2.Open();
+                try
+                {
 
                 // ORDER BY PravoID makes the inserts run in ascending order; with the seed data,
                 // right 1 comes first and right 117 last.
@@ -361,10 +373,18 @@ namespace EvvoVel
                     }
                 }
                 data.Close();
-                cn2.Close();
+                }
+                finally
+                {
+                    cn2.Close();
+                }
 
             }
-            cn1.Close();
+            }
+            finally
+            {
+                cn1.Close();
+            }
         }
         /// <summary>
         /// Builds the whole schema and its default data in a fresh database: 37 tables, 3 scalar
@@ -567,7 +587,7 @@ namespace EvvoVel
 
             // fnSQLServerBackupDir reads the BackupDirectory value under the MSSQLServer registry
             // key of the instance through master.dbo.xp_instance_regread and returns it.
-            strSQL = @"SET ANSI_NULLS ON GO SET QUOTED_IDENTIFIER ON GO CREATE FUNCTION [dbo].[fnSQLServerBackupDir]() RETURNS NVARCHAR(4000)  AS BEGIN  DECLARE @path NVARCHAR(4000) EXEC master.dbo.xp_instance_regread N'HKEY_LOCAL_MACHINE', N'Software\\Microsoft\\MSSQLServer\\MSSQLServer',N'BackupDirectory', @path OUTPUT, 'no_output' RETURN @path END  GO ";
+            strSQL = @"SET ANSI_NULLS ON GO SET QUOTED_IDENTIFIER ON GO CREATE FUNCTION [dbo].[fnSQLServerBackupDir]() RETURNS NVARCHAR(4000)  AS BEGIN  DECLARE @path NVARCHAR(4000) EXEC master.dbo.xp_instance_regread N'HKEY_LOCAL_MACHINE', N'Software\Microsoft\MSSQLServer\MSSQLServer',N'BackupDirectory', @path OUTPUT, 'no_output' RETURN @path END  GO ";
             strVysledekSQLScriptuOK = "Vytvořena scalar funkce fnSQLServerBackupDir"; strVysledekSQLScriptuErr = "Chyba při vytváření funkce fnSQLServerBackupDir";
             VysledekSQLDoDGV(ExecuteSQLScript(cnStrWithCatalog, strSQL), strVysledekSQLScriptuOK, strVysledekSQLScriptuErr);
 
@@ -629,7 +649,14 @@ namespace EvvoVel
             VysledekSQLDoDGV(ExecuteSQLScript(cnStrWithCatalog, strSQL), strVysledekSQLScriptuOK, strVysledekSQLScriptuErr);
 
             // Doplnit práva do tblPravaUzivatelu
-            DoplnPravaAdmina(cnStrWithCatalog);
+            try
+            {
+                DoplnPravaAdmina(cnStrWithCatalog);
+            }
+            catch
+            {
+                DoplnInfoProvedeneUdalostiDoDGV(TypUdalosti.Error, "Chyba při doplnění práv uživatele Admin");
+            }
 
             // The company name from ClassGlobalniPromenne.gstrFirmaNazev goes through
             // mirator.SQL.StringToSQL, and the result is spliced into the VALUES clause as it is,
