@@ -66,7 +66,7 @@ namespace EvvoVel
                 byte[] toDecryptArray = Convert.FromBase64String(input);
 
                 //Konfigurace TripleDES - musi byt stejna jako pri sifrovani
-                TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider
+                using (TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider
                 {
                     Key = Encoding.UTF8.GetBytes(strKey),
 
@@ -75,16 +75,19 @@ namespace EvvoVel
 
                     //Nastaveni paddingu PKCS7
                     Padding = PaddingMode.PKCS7
-                };
+                })
+                using (ICryptoTransform decryptor = tdes.CreateDecryptor())
+                {
 
                 //Provedeni desifrovani
-                byte[] resultArray = tdes.CreateDecryptor().TransformFinalBlock(toDecryptArray, 0, toDecryptArray.Length);
+                byte[] resultArray = decryptor.TransformFinalBlock(toDecryptArray, 0, toDecryptArray.Length);
 
                 //Vycisteni
                 tdes.Clear();
 
                 //Navrat desifrovaneho retezce prevedeneho ze zadaneho kodovani na retezec. Kodovani je nastaven na  utf-8. 
                 stringDesifrovane = Encoding.UTF8.GetString(resultArray);
+                }
 
             }
             catch (Exception)
