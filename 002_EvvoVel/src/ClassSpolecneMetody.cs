@@ -26,10 +26,12 @@ namespace EvvoVel
 
             try
             {
-                StreamWriter zapisXMLFile = new StreamWriter(strCfgPath, false, System.Text.Encoding.UTF8);
+                using (StreamWriter zapisXMLFile = new StreamWriter(strCfgPath, false, System.Text.Encoding.UTF8))
+                {
                 zapisXMLFile.WriteLine(strFileContent);
                 bolVysledek = true;
                 zapisXMLFile.Close();
+                }
             }
             catch
             {
@@ -89,8 +91,8 @@ namespace EvvoVel
         {
             try
             {
-                SqlConnection myConnection;
-                myConnection = new SqlConnection(cnStr);
+                using (SqlConnection myConnection = new SqlConnection(cnStr))
+                {
                 myConnection.Open();
                 using (SqlCommand myCommand = new SqlCommand(strSQL, myConnection))
                 {
@@ -109,6 +111,7 @@ namespace EvvoVel
                     myCommand.ExecuteNonQuery();
                 }
                 myConnection.Close();
+                }
                 return true;
             }
             catch
