@@ -104,6 +104,13 @@ namespace EvvoVel
                 {
                     System.Windows.Forms.MessageBox.Show("Nemáte oprávnění zápisu do registru, heslo nelze změnit. Zkuste spustit znovu konfigraci systému jako správce, případně se obraťte na správce vašeho systému.", ClassGlobalniPromenne.strMsgBoxPopisOkna, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 }
+                finally
+                {
+                    if (el_regKey != null)
+                    {
+                        el_regKey.Close();
+                    }
+                }
             }
             else
             {
@@ -116,12 +123,12 @@ namespace EvvoVel
 
         private void txtNoveHeslo_TextChanged(object sender, System.EventArgs e)
         {
-            this.bolZmenitHeslo = true;
+            this.bolZmenitHeslo = this.txtNoveHeslo.Text.Length > 0 || this.txtNoveHesloPotvrzeni.Text.Length > 0;
         }
 
         private void txtNoveHesloPotvrzeni_TextChanged(object sender, System.EventArgs e)
         {
-            this.bolZmenitHeslo = true;
+            this.bolZmenitHeslo = this.txtNoveHeslo.Text.Length > 0 || this.txtNoveHesloPotvrzeni.Text.Length > 0;
         }
 
         private void chkZmenitHeslo_CheckedChanged(object sender, System.EventArgs e)
