@@ -85,7 +85,7 @@ namespace EvvoVel
 
             // The fields are required only when a new database is created. In attach mode an empty
             // name is left for the server lookup to reject.
-            if (!(ClassGlobalniPromenne.bolNevytvaretDB) && string.IsNullOrEmpty(txtNazevDB.Text))
+            if (!(ClassGlobalniPromenne.bolNevytvaretDB) && string.IsNullOrEmpty(txtNazevDB.Text.Trim()))
             {
                 // Chyba v poli "txtNazevDB"
                 errorProvider_frm5_DatabazeNazvyDB.SetError(txtNazevDB, "Jméno databáze pro data firmy musí být zadáno");
@@ -95,7 +95,7 @@ namespace EvvoVel
 
             // In attach mode the company box is cleared and disabled by the checkbox handler, so
             // it is not required there.
-            if (!(ClassGlobalniPromenne.bolNevytvaretDB) && string.IsNullOrEmpty(txtNazevFirmy.Text))
+            if (!(ClassGlobalniPromenne.bolNevytvaretDB) && string.IsNullOrEmpty(txtNazevFirmy.Text.Trim()))
             {
                 // Chyba v poli "txtNazevFirmy"
                 errorProvider_frm5_DatabazeNazvyDB.SetError(txtNazevFirmy, "Název firmy musí být zadán");
