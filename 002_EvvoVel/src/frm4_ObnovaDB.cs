@@ -83,7 +83,10 @@ namespace EvvoVel
                 try
                 {
                     string icaclsArguments = $"\"{tempBakPath}\" /grant \"NT SERVICE\\{sqlService}:(F)\"";
-                    System.Diagnostics.Process.Start("icacls.exe", icaclsArguments);
+                    using (System.Diagnostics.Process icaclsProcess = System.Diagnostics.Process.Start("icacls.exe", icaclsArguments))
+                    {
+                        icaclsProcess.WaitForExit();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -185,7 +188,7 @@ namespace EvvoVel
                 bitChyba = true;
             }
 
-            if (String.IsNullOrEmpty(txtNazevObnoveneDB.Text))
+            if (String.IsNullOrEmpty(txtNazevObnoveneDB.Text.Trim()))
             {
                 errorProvider_frm4_ObnovaDB.SetError(txtNazevObnoveneDB, "Zadejte název databáze");
                 bitChyba = true;
@@ -269,11 +272,15 @@ namespace EvvoVel
 
                     using (SqlDataReader reader = command.ExecuteReader())
                     {
-                        if (reader.Read())
+                        logicalDataFileName = null;
+                        logicalLogFileName = null;
+                        while (reader.Read())
                         {
-                            logicalDataFileName = reader["LogicalName"].ToString();
-                            reader.Read(); // Přejdi na další řádek (log soubor)
-                            logicalLogFileName = reader["LogicalName"].ToString();
+                            string fileType = reader["Type"].ToString();
+                            if (fileType == "D" && logicalDataFileName == null)
+                                logicalDataFileName = reader["LogicalName"].ToString();
+                            else if (fileType == "L" && logicalLogFileName == null) // Log soubor
+                                logicalLogFileName = reader["LogicalName"].ToString();
                         }
                     }
                 }
