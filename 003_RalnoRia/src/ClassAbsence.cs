@@ -222,7 +222,7 @@ namespace RalnoRia
 
                     if (datDatumOd >= datDatumVyberuOd && datDatumDo < datDatumVyberuDo.AddDays(1))
                     {
-                        AbsencePocetDnuHodin myAbsencePocetDnuHodin = new AbsencePocetDnuHodin(intZamestnanecID, datDatumOd, datDatumDo, PrvniDenPolovinaDne, PosledniDenPolovinaDne, bolVcetneDnuVolna, dblPrvniDenAbsenceHod, dblPosledniDenAbsenceHod);
+                        AbsencePocetDnuHodin myAbsencePocetDnuHodin = new AbsencePocetDnuHodin(intZamestnanecID, datDatumOd, datDatumDo.Date, PrvniDenPolovinaDne, PosledniDenPolovinaDne, bolVcetneDnuVolna, dblPrvniDenAbsenceHod, dblPosledniDenAbsenceHod);
 
                         this.dblAbsenceCelkemKD += myAbsencePocetDnuHodin.dblAbsenceCelkemDnu;
                         this.dblAbsenceCelkemPD += myAbsencePocetDnuHodin.dblAbsenceCelkemPracovnichDnu;
@@ -251,6 +251,7 @@ namespace RalnoRia
                 strAbsenceCelkemPracovnichDnu = string.Empty;
 
                 List<DateTime> datSvatky = ClassSpolecneMetody.SvatkyVolneDny(datDatumOd.Year);
+                for (int intRok = datDatumOd.Year + 1; intRok <= datDatumDo.Year; intRok++) datSvatky.AddRange(ClassSpolecneMetody.SvatkyVolneDny(intRok));
 
                 // Vypočítá celkový čas absence
                 for (DateTime datCesta = datDatumOd; datCesta.Date <= datDatumDo.Date; datCesta = datCesta.AddDays(1))
@@ -331,6 +332,7 @@ namespace RalnoRia
                 if (dblPrvniDenAbsenceHod > 0 || dblPosledniDenAbsenceHod > 0)
                 {
                     List<DateTime> datSvatky = ClassSpolecneMetody.SvatkyVolneDny(datDatumOd.Year);
+                    for (int intRok = datDatumOd.Year + 1; intRok <= datDatumDo.Year; intRok++) datSvatky.AddRange(ClassSpolecneMetody.SvatkyVolneDny(intRok));
 
                     if (datSvatky.Contains(datDatumOd) || datDatumOd.DayOfWeek == DayOfWeek.Saturday || datDatumOd.DayOfWeek == DayOfWeek.Sunday)
                     {
@@ -490,6 +492,7 @@ namespace RalnoRia
             string strZkratka = string.Empty;
             string strZapisDatumu = string.Empty;
             List<DateTime> datSvatky = ClassSpolecneMetody.SvatkyVolneDny(datObdobiOd.Year);
+            for (int intRok = datObdobiOd.Year + 1; intRok <= datObdobiDo.Year; intRok++) datSvatky.AddRange(ClassSpolecneMetody.SvatkyVolneDny(intRok));
 
             string strSQL = "SELECT tblAbsence.DatumOd, tblAbsence.DatumDo, tblAbsenceDruhy.DruhAbsence, tblAbsenceDruhy.Zkratka, tblAbsence.PrvniDenPolovinaDne, tblAbsence.PosledniDenPolovinaDne, tblAbsence.PrvniDenAbsenceHod, tblAbsence.PosledniDenAbsenceHod, tblAbsence.VcetneDnuVolna \r\n" +
                               "FROM tblAbsence INNER JOIN tblAbsenceDruhy ON tblAbsence.DruhAbsenceID = tblAbsenceDruhy.DruhAbsenceID \r\n" +
@@ -608,6 +611,7 @@ namespace RalnoRia
             if (myZamestnanec.dblDenniUvazek != null && myZamestnanec.dblDenniUvazek > 0) dblUvazek = (double)myZamestnanec.dblDenniUvazek;
 
             List<DateTime> datSvatky = ClassSpolecneMetody.SvatkyVolneDny(datObdobiOd.Year);
+            for (int intRok = datObdobiOd.Year + 1; intRok <= datObdobiDo.Year; intRok++) datSvatky.AddRange(ClassSpolecneMetody.SvatkyVolneDny(intRok));
 
             string strSQL = "SELECT tblAbsence.DatumOd, tblAbsence.DatumDo, tblAbsenceDruhy.DruhAbsence, tblAbsenceDruhy.Zkratka, tblAbsence.PrvniDenPolovinaDne, tblAbsence.PosledniDenPolovinaDne, tblAbsence.PrvniDenAbsenceHod, tblAbsence.PosledniDenAbsenceHod, tblAbsence.VcetneDnuVolna \r\n" +
                               "FROM tblAbsence INNER JOIN tblAbsenceDruhy ON tblAbsence.DruhAbsenceID = tblAbsenceDruhy.DruhAbsenceID \r\n" +
