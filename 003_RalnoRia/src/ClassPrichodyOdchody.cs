@@ -17,11 +17,11 @@ namespace RalnoRia
             strDotaz = "SELECT tblPrichodyOdchody.UdalostID, tblPrichodyOdchody.DatumCas, tblPrichodyOdchody.Poznamka, tblPrichodyOdchodyTypy.TypPrichoduOdchodu, tblPrichodyOdchody.EmailID, tblPrichodyOdchodyTypy.BarvaPozadiHex, tblPrichodyOdchodyTypy.BarvaPismaHex, tblPrichodyOdchody.ZdrojID, tblMailyPrijate.DateSentLocalTime, tblPrichodyOdchody.Ignorovat FROM tblMailyPrijate RIGHT OUTER JOIN tblPrichodyOdchody ON tblMailyPrijate.EmailID = tblPrichodyOdchody.EmailID LEFT OUTER JOIN tblPrichodyOdchodyTypy ON tblPrichodyOdchody.TypPrichoduOdchoduID = tblPrichodyOdchodyTypy.TypPrichoduOdchoduID ";
             if (bolZobrazIgnorovaneZaznamy)
             {
-                strWHERE = "WHERE (tblPrichodyOdchody.DatumCas BETWEEN @Datum AND DATEADD(d, 1, @Datum) AND tblPrichodyOdchody.ZamestnanecID = @ZamestnanecID) ";
+                strWHERE = "WHERE (tblPrichodyOdchody.DatumCas >= @Datum AND tblPrichodyOdchody.DatumCas < DATEADD(d, 1, @Datum) AND tblPrichodyOdchody.ZamestnanecID = @ZamestnanecID) ";
             }
             else
             {
-                strWHERE = "WHERE (tblPrichodyOdchody.DatumCas BETWEEN @Datum AND DATEADD(d, 1, @Datum) AND tblPrichodyOdchody.ZamestnanecID = @ZamestnanecID AND tblPrichodyOdchody.Ignorovat = 0) ";
+                strWHERE = "WHERE (tblPrichodyOdchody.DatumCas >= @Datum AND tblPrichodyOdchody.DatumCas < DATEADD(d, 1, @Datum) AND tblPrichodyOdchody.ZamestnanecID = @ZamestnanecID AND tblPrichodyOdchody.Ignorovat = 0) ";
             }
             strORDER = "ORDER BY tblPrichodyOdchody.DatumCas, tblMailyPrijate.DateSentLocalTime";
 
@@ -326,15 +326,24 @@ namespace RalnoRia
             Dictionary<string, object> dicParametry = new Dictionary<string, object>();
             dicParametry.Add("@UdalostID", intUdalostID);
             SqlConnection con = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
-            SqlDataReader dr = ClassSpolecneMetody.UnivesalSqlDataReader(con, strDotaz, dicParametry);
-
-            while (dr.Read())
+            SqlDataReader dr = null;
+            try
             {
-                intVracenaHodnota = Convert.ToInt32(dr["ZdrojID"]);
-            }
+                dr = ClassSpolecneMetody.UnivesalSqlDataReader(con, strDotaz, dicParametry);
 
-            dr.Close();
-            con.Close();
+                while (dr.Read())
+                {
+                    intVracenaHodnota = Convert.ToInt32(dr["ZdrojID"]);
+                }
+            }
+            finally
+            {
+                if (dr != null)
+                {
+                    dr.Close();
+                }
+                con.Close();
+            }
 
             return intVracenaHodnota;
         }
@@ -561,25 +570,34 @@ namespace RalnoRia
             dicParametry.Add("@DatumDo", datObdobiDo);
             dicParametry.Add("@ZamestnanecID", intZamestnanecID);
             SqlConnection con = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
-            SqlDataReader dr = ClassSpolecneMetody.UnivesalSqlDataReader(con, strDotaz, dicParametry);
-
-            while (dr.Read())
+            SqlDataReader dr = null;
+            try
             {
-                strPoznamka = string.Empty;
-                if (dr["Datum"] != DBNull.Value)
-                {
-                    datDatum = Convert.ToDateTime(dr["Datum"]);
-                }
-                if (dr["Poznamka"] != DBNull.Value)
-                {
-                    strPoznamka = Convert.ToString(dr["Poznamka"]);
-                }
-                
-                dicPoznamkyDne.Add(datDatum, strPoznamka);
-            }
+                dr = ClassSpolecneMetody.UnivesalSqlDataReader(con, strDotaz, dicParametry);
 
-            dr.Close();
-            con.Close();
+                while (dr.Read())
+                {
+                    strPoznamka = string.Empty;
+                    if (dr["Datum"] != DBNull.Value)
+                    {
+                        datDatum = Convert.ToDateTime(dr["Datum"]);
+                    }
+                    if (dr["Poznamka"] != DBNull.Value)
+                    {
+                        strPoznamka = Convert.ToString(dr["Poznamka"]);
+                    }
+                    
+                    dicPoznamkyDne.Add(datDatum, strPoznamka);
+                }
+            }
+            finally
+            {
+                if (dr != null)
+                {
+                    dr.Close();
+                }
+                con.Close();
+            }
 
             return dicPoznamkyDne;
         }
