@@ -27,10 +27,11 @@ namespace RalnoRia
                                         "tblPrichodyOdchody.ZamestnanecID = @ZamestnanecID " +
                                         "AND tblPrichodyOdchody.DatumCas BETWEEN @Datum AND DATEADD(d, 1, @Datum)" +
                                     ") " +
-                                    "GROUP BY tblPrichodyOdchody.DatumCas, tblPrichodyOdchody.Poznamka " +
+                                    "GROUP BY tblPrichodyOdchody.DatumCas " +
                                     " HAVING COUNT(tblPrichodyOdchody.DatumCas) > 1";
 
-            SqlConnection myConnection = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
+            using (SqlConnection myConnection = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString))
+            {
             myConnection.Open();
             using (SqlCommand Command = new SqlCommand(strSql, myConnection))
             {
@@ -43,7 +44,7 @@ namespace RalnoRia
                         Parameter.Value = DBNull.Value;
                     }
                 }
-                SqlDataReader MyReader = Command.ExecuteReader();
+                using (SqlDataReader MyReader = Command.ExecuteReader())
                 while (MyReader.Read())
                 {
                     datDatumCas = null;
@@ -52,6 +53,7 @@ namespace RalnoRia
                 }
             }
             myConnection.Close();
+            }
             return strDatumCas;
         }
 
@@ -81,7 +83,8 @@ namespace RalnoRia
                             "WHERE (ZapocitavatDoPracovniDoby = 1 OR ZapocitavatDoPrestavek = 1 OR ZapocitavatDoPreruseni = 1) " +
                             "ORDER BY tblPrichodyOdchodyTypy.Poradi";
 
-            SqlConnection myConnection = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
+            using (SqlConnection myConnection = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString))
+            {
             myConnection.Open();
             using (SqlCommand Command = new SqlCommand(strSql, myConnection))
             {
@@ -112,6 +115,7 @@ namespace RalnoRia
                 }
             }
             myConnection.Close();
+            }
             return listTmp;
 
         }
@@ -138,7 +142,8 @@ namespace RalnoRia
             string strSql = "SELECT TypPrichoduOdchoduID, TypPrichoduOdchodu, Prichod, Odchod, ZapocitavatDoPracovniDoby, ZapocitavatDoPrestavek, AutomatickePrestavky " +
                             "FROM tblPrichodyOdchodyTypy ORDER BY tblPrichodyOdchodyTypy.Poradi";
 
-            SqlConnection myConnection = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
+            using (SqlConnection myConnection = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString))
+            {
             myConnection.Open();
             using (SqlCommand Command = new SqlCommand(strSql, myConnection))
             {
@@ -180,6 +185,7 @@ namespace RalnoRia
                 }
             }
             myConnection.Close();
+            }
             return dictTmp;
 
         }
@@ -1088,6 +1094,7 @@ namespace RalnoRia
 
                 bool bpr = false;
                 bool bod = false;
+                bool bzp = false;
                 bool jePrvni = true;
 
                 string strSql = "SELECT  tblPrichodyOdchody.UdalostID, " +
@@ -1104,7 +1111,8 @@ namespace RalnoRia
                                 "ORDER BY tblPrichodyOdchodyTypy.Priorita DESC, tblPrichodyOdchody.DatumCas";
 
 
-                SqlConnection myConnection = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
+                using (SqlConnection myConnection = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString))
+                {
                 myConnection.Open();
                 using (SqlCommand Command = new SqlCommand(strSql, myConnection))
                 {
@@ -1117,7 +1125,7 @@ namespace RalnoRia
                             Parameter.Value = DBNull.Value;
                         }
                     }
-                    SqlDataReader MyReader = Command.ExecuteReader();
+                    using (SqlDataReader MyReader = Command.ExecuteReader())
                     while (MyReader.Read())
                     {
                         // událost s nejvyšší prioritou je v seznamu první, ostatní se schovají
@@ -1141,7 +1149,7 @@ namespace RalnoRia
 
                             bpr = Convert.ToBoolean(MyReader["Prichod"]);
                             bod = Convert.ToBoolean(MyReader["Odchod"]);
-                            bolZapocitavatDoPracovniDoby = Convert.ToBoolean(MyReader["ZapocitavatDoPracovniDoby"]);
+                            bzp = Convert.ToBoolean(MyReader["ZapocitavatDoPracovniDoby"]);
 
                         }
                         // události v jednom čase se liší příchodem nebo odchodem
@@ -1154,6 +1162,7 @@ namespace RalnoRia
                     }
                 }
                 myConnection.Close();
+                }
             }
 
 
