@@ -142,7 +142,6 @@ namespace RalnoRia
                             // pokud udalost obsahuje konkretni parsovany vyraz
                             if (strUdalost.Contains(itemParsovanyVyraz.strVyraz))
                             {
-                                bolZaznamOUdalostiZapsan = false;
 
                                 // pokud je udalost prichod / odchod   (GALSANIX)
                                 if (itemParsovanyVyraz.enumTypZpracovani == enumTypZpracovaniParsovanehoVyrazu.GalsanixVyraz)
@@ -1275,7 +1274,8 @@ namespace RalnoRia
 
             strQueryString = @"SELECT ZamestnanecID, SkrytDochazku FROM tblZamestnanci WHERE (LEFT(JmenoGalsanix,@MaxDelkaJmenaMyGALSANIX) = @JmenoGalsanix )";
 
-            SqlConnection dbConnection = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
+            using (SqlConnection dbConnection = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString))
+            {
             dbConnection.Open();
 
             using (SqlCommand cmd = new SqlCommand(strQueryString, dbConnection))
@@ -1312,6 +1312,7 @@ namespace RalnoRia
 
 
             dbConnection.Close();
+            }
 
 
             return intZamestnanecID;
