@@ -303,6 +303,7 @@ namespace RalnoRia
             int intZamestnanecID = 0;
             bool bolNeschvalenaAbsence = chkNeschvalenaAbsence_ED.Checked;
             bool bolZaznamNalezen = false;
+            List<DataGridViewRow> lstKolizniRadky = new List<DataGridViewRow>();
             Color barvaPodkladu = SystemColors.ControlDark;
             CultureInfo MyCultureInfo = new CultureInfo("cs-CZ");
 
@@ -420,6 +421,7 @@ namespace RalnoRia
                                 // Yellow marks an employee whose new absence clashes; the row is
                                 // still not ControlDark, so it keeps counting as an employee row.
                                 rows.DefaultCellStyle.BackColor = Color.Yellow;
+                                lstKolizniRadky.Add(rows);
                                 errorProvider_frmHromadneVlozeniAbsence.SetError(dataGridView_Zamestnanci, "U žlutě podbarvených zaměstnanců je vkládaná absence v kolizi s jinou existující absencí");
                                 bolChybaNalezena = true;
                             }
@@ -504,10 +506,10 @@ namespace RalnoRia
                                 // coloured, so this loop's yellow or white replaces the colour set
                                 // there.
                                 rows.DefaultCellStyle.BackColor = Color.Yellow;
-                                errorProvider_frmHromadneVlozeniAbsence.SetError(dataGridView_Zamestnanci, "U žlutě podbarvených zaměstnanců můžete vkládat jen neschválené absence");
+                                errorProvider_frmHromadneVlozeniAbsence.SetError(dataGridView_Zamestnanci, (lstKolizniRadky.Count > 0 ? "U žlutě podbarvených zaměstnanců je vkládaná absence v kolizi s jinou existující absencí" + Environment.NewLine : "") + "U žlutě podbarvených zaměstnanců můžete vkládat jen neschválené absence");
                                 bolChybaNalezena = true;
                             }
-                            else
+                            else if (!lstKolizniRadky.Contains(rows))
                             {
                                 rows.DefaultCellStyle.BackColor = Color.White;
                             }
@@ -621,6 +623,8 @@ namespace RalnoRia
             SqlTransaction TransakceHromadneVlozeni = dbConnection.BeginTransaction();
 
             // Header rows are skipped by colour, and only ticked employee rows are inserted.
+            try
+            {
             foreach (DataGridViewRow rows in dataGridView_Zamestnanci.Rows)
             {
                 if (rows.DefaultCellStyle.BackColor != barvaPodkladu)
@@ -648,6 +652,20 @@ namespace RalnoRia
                 // Set after every grid row, so after the loop the result reads OK unless Cancel
                 // returned early.
                 strResult = "OK";
+            }
+            }
+            catch (Exception ex)
+            {
+                try
+                {
+                    TransakceHromadneVlozeni.Rollback();
+                }
+                catch
+                { }
+                TransakceHromadneVlozeni.Dispose();
+                dbConnection.Close();
+                MessageBox.Show("Hromadné vkládání událostí se nezdařilo." + Environment.NewLine + Environment.NewLine + ex.Message, ClassGlobalniPromenne.strMsgBoxPopisOkna, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return "Error";
             }
             if (strResult == "OK")
             {
