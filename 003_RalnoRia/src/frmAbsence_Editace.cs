@@ -709,11 +709,11 @@ namespace RalnoRia
                         {
                             // poslední den zadané absence je první den absence v DB - hodiny v obou
                             if (datZadaneDatumAnsenceDo == datDatumOd)
-                                if (dblZadanaAbsencePrvniDenHod > 0 && dblPrvniDenAbsenceHod > 0)
+                                if (dblZadanaAbsencePosledniDenHod > 0 && dblPrvniDenAbsenceHod > 0)
                                     bolPrekryto = true;
 
                             // zadané hodiny a v DB je první den 1/2 dne
-                            if (datZadaneDatumAnsenceDo == datDatumOd && dblZadanaAbsencePrvniDenHod > 0 &&
+                            if (datZadaneDatumAnsenceDo == datDatumOd && dblZadanaAbsencePosledniDenHod > 0 &&
                                 bolPrvniDenPolovinaDne)
                                 bolPrekryto = true;
 
