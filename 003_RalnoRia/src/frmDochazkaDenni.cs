@@ -16,6 +16,7 @@ namespace RalnoRia
 		private DateTime datPosledniDenObdobi;              // poslední den aktuálního období
 		private DateTime datAktualniDen = default;                    // aktuální vybraný den
 		private int intAktualniMesic;                    // měsíc aktuálního vybraného dne
+		private int intAktualniRok;                    // rok aktuálního vybraného dne
 
 		private bool bolZobrazitDetailniRozpisPD; // na základě jeho hodnoty budou zobrazeny nebo skryty některé položky
 		private bool bolVkladatAutomatickyPrestavky;
@@ -37,6 +38,7 @@ namespace RalnoRia
 			datPrvniDenObdobi = new DateTime(monthCalendar_VyberDne.SelectionStart.Year, monthCalendar_VyberDne.SelectionStart.Month, 1);
 			datPosledniDenObdobi = new DateTime(monthCalendar_VyberDne.SelectionStart.Year, monthCalendar_VyberDne.SelectionStart.Month, System.DateTime.DaysInMonth(monthCalendar_VyberDne.SelectionStart.Year, monthCalendar_VyberDne.SelectionStart.Month));
 			intAktualniMesic = datPrvniDenObdobi.Month;
+			intAktualniRok = datPrvniDenObdobi.Year;
 
 			ZobrazStromZamestnancu();
 		}
@@ -110,9 +112,10 @@ namespace RalnoRia
 			datAktualniDen = monthCalendar_VyberDne.SelectionStart;
 
 			// Pokud KALENDÁŘ přejde na jiný měsíc, změní se strucktura stromu
-			if (datPrvniDenObdobi.Month != intAktualniMesic)
+			if (datPrvniDenObdobi.Month != intAktualniMesic || datPrvniDenObdobi.Year != intAktualniRok)
 			{
 				intAktualniMesic = monthCalendar_VyberDne.SelectionStart.Month;
+				intAktualniRok = monthCalendar_VyberDne.SelectionStart.Year;
 				ZobrazStromZamestnancu();
 				ClassZamestnanci.TreeView_NastavZamestnanceDleVolby(treeView_Zamestnanci, intAktualniZamestnanecID, false);
 			}
@@ -475,6 +478,7 @@ private void treeView_Zamestnanci_BeforeSelect(System.Object sender, TreeViewCan
 
 		private void dataGridViewUdalosti_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
+			if (e.RowIndex < 0) { return; }
 			EditujUdalost();
 		}
 
@@ -679,6 +683,7 @@ public void ZobrazUdalostiZamestnanceVybranehoDneNEW()
 
 	foreach (ClassVypocetDochazky.PolozkyDenniDochazky polozkaDochazky in vypoctenaDochazka.listPolozkyDenniDochazky)
 	{
+		int intPrvniRadek = i;
 		datCas = string.Empty;
 		typPO = string.Empty;
 		chyba2 = string.Empty;
@@ -826,6 +831,8 @@ public void ZobrazUdalostiZamestnanceVybranehoDneNEW()
 				}
 			}
 		}
+		for (int k = intPrvniRadek; k < i; k++)
+		{dataGridViewUdalosti.Rows[k].Tag = polozkaDochazky.DatumCasUdalosti;}
 	}
 
 	// Rozpis počítaných časů pracovní doby
@@ -882,7 +889,7 @@ private void dataGridViewUdalosti_MouseHover(object sender, EventArgs e)
 	string colValue = string.Empty;
 
 	try
-	{colValue = string.Format("{0:dd. MM. yyyy HH:mm}", Convert.ToDateTime(dataGridViewUdalosti.Rows[row].Cells["colDatumCas"].Value));}
+	{colValue = string.Format("{0:dd. MM. yyyy HH:mm}", Convert.ToDateTime(dataGridViewUdalosti.Rows[row].Tag));}
 	catch
 	{colValue = string.Empty;}
 	if (!string.IsNullOrEmpty(colValue))
