@@ -256,8 +256,7 @@ namespace RalnoRia
             // spojeni textu insertu a values
             string strSqlCommandText = strSqlInsertText + strSqlValuesText;
 
-            SqlConnection cn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
-            cn.Open();
+            using (SqlConnection cn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString))
             using (SqlCommand cm = new SqlCommand(strSqlCommandText, cn))
             {
                 cm.Parameters.Add(new SqlParameter("@ZamestnanecID", intZamestnanecID));
@@ -276,9 +275,18 @@ namespace RalnoRia
                     }
                 }
 
-                cm.ExecuteNonQuery();
+                try
+                {
+                    cn.Open();
+                    cm.ExecuteNonQuery();
+                    cn.Close();
+                }
+                catch
+                {
+                    MessageBox.Show("Událost se nepodařilo uložit.", ClassGlobalniPromenne.strMsgBoxPopisOkna,
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
-            cn.Close();
         }
 
         private void ZmenDataVDB()
