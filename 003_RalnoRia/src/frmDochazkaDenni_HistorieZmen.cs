@@ -135,7 +135,8 @@ namespace RalnoRia
             string strQuery_PocetZaznamu = "SELECT COUNT(ZmenaID) FROM tblPrichodyOdchodyZmeny WHERE (tblPrichodyOdchodyZmeny.UdalostID = @UdalostID)";
             string strQuery_Zmeny = "SELECT tblPrichodyOdchodyZmeny.ZmenaID, tblPrichodyOdchodyZmeny.TS_CasEditace, tblUzivatele.UzivatelJmeno, tblPrichodyOdchodyZmeny.DatumCas, tblPrichodyOdchodyZmeny.ZdrojID, tblPrichodyOdchodyTypy.TypPrichoduOdchodu, tblPrichodyOdchodyZmeny.Poznamka FROM tblPrichodyOdchodyZmeny LEFT OUTER JOIN tblPrichodyOdchodyTypy ON tblPrichodyOdchodyZmeny.TypPrichoduOdchoduID = tblPrichodyOdchodyTypy.TypPrichoduOdchoduID LEFT OUTER JOIN tblUzivatele ON tblPrichodyOdchodyZmeny.EditovalUzivatelID = tblUzivatele.UzivatelID WHERE (tblPrichodyOdchodyZmeny.UdalostID = @UdalostID) ORDER BY TS_CasZmeny DESC";
 
-            SqlConnection conn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
+            using (SqlConnection conn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString))
+            {
             conn.Open();
 
             using (SqlCommand command = new SqlCommand(strQuery_PocetZaznamu, conn))
@@ -163,7 +164,8 @@ namespace RalnoRia
                         p.Value = DBNull.Value;
                 }
 
-                SqlDataReader rdr = command.ExecuteReader();
+                using (SqlDataReader rdr = command.ExecuteReader())
+                {
 
                 while (rdr.Read())
                 {
@@ -269,9 +271,11 @@ namespace RalnoRia
                 }
 
                 rdr.Close();
+                }
             }
 
             conn.Close();
+            }
         }
     }
 }
