@@ -43,7 +43,7 @@ namespace RalnoRia
 
             using (var cmd = new SqlCommand(qry, connection))
             {
-                var dr = cmd.ExecuteReader();
+                using (var dr = cmd.ExecuteReader(CommandBehavior.CloseConnection))
                 while (dr.Read())
                 {
                     intZamestnanecID = Convert.ToInt32(dr["ZamestnanecID"]);
@@ -100,7 +100,7 @@ namespace RalnoRia
 
             using (var cmd = new SqlCommand(qry, connection))
             {
-                var dr = cmd.ExecuteReader();
+                using (var dr = cmd.ExecuteReader(CommandBehavior.CloseConnection))
                 while (dr.Read())
                 {
                     intZamestnanecID = Convert.ToInt32(dr["ZamestnanecID"]);
