@@ -34,6 +34,10 @@ namespace RalnoRia
         private int intDGVLastRowIndex;
         private int intDGVLastCellIndex;
 
+        private Bitmap bmpIkonaWarning;
+        private Bitmap bmpIkonaTransparent;
+        private Bitmap bmpIkonaNocniSmena;
+
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label lblZamestnanci;
         private System.Windows.Forms.GroupBox grpFiltr;
@@ -242,9 +246,9 @@ namespace RalnoRia
 
             object objAutoWarning = null;
             bool bolWarning = false;
-            Bitmap objWarning = new Bitmap(RalnoRia.Properties.Resources.ico_warning_16x16.ToBitmap());
-            Bitmap objTransparnent = new Bitmap(RalnoRia.Properties.Resources.ico_transparent_16x16.ToBitmap());
-            Bitmap objIcoNocniSmena = new Bitmap(RalnoRia.Properties.Resources.ico_nocni_smena_16x16.ToBitmap());
+            Bitmap objWarning = bmpIkonaWarning ?? (bmpIkonaWarning = KopieIkony(RalnoRia.Properties.Resources.ico_warning_16x16));
+            Bitmap objTransparnent = bmpIkonaTransparent ?? (bmpIkonaTransparent = KopieIkony(RalnoRia.Properties.Resources.ico_transparent_16x16));
+            Bitmap objIcoNocniSmena = bmpIkonaNocniSmena ?? (bmpIkonaNocniSmena = KopieIkony(RalnoRia.Properties.Resources.ico_nocni_smena_16x16));
 
             objAutoWarning = objTransparnent;
 
@@ -266,6 +270,10 @@ namespace RalnoRia
             string strCasPrestavky = string.Empty;
             string strDochazkovaAkceType = string.Empty;
             List<DateTime> listSvatky = ClassSpolecneMetody.SvatkyVolneDny(datZobrazovaneObdobiOd.Year);
+            if (datZobrazovaneObdobiDo.Year > datZobrazovaneObdobiOd.Year)
+            {
+                listSvatky.AddRange(ClassSpolecneMetody.SvatkyVolneDny(datZobrazovaneObdobiDo.Year));
+            }
             List<PocitaneUdalostiDochazky> alistPocitaneUdalostiDochazky = ClassVypocetDochazky.ListPocitaneUdalosti();
 
 
@@ -789,6 +797,14 @@ namespace RalnoRia
                 bolFormIsActivated = false;
 
                 ZobrazDochazkuDleVyberu(intAktualniZamestnanecID, false);
+            }
+        }
+        //==========================================================================================
+        private static Bitmap KopieIkony(Icon ico)
+        {
+            using (Bitmap bmp = ico.ToBitmap())
+            {
+                return new Bitmap(bmp);
             }
         }
         //==========================================================================================
