@@ -118,7 +118,8 @@ namespace RalnoRia
                       strMeziSQL +
                       "ORDER BY  tblZamestnanci.Prijmeni, tblZamestnanci.Jmeno";
 
-            SqlConnection SQLConn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
+            using (SqlConnection SQLConn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString))
+            {
             SQLConn.Open();
             using (SqlCommand DBCommand = new SqlCommand(DotazSQL, SQLConn))
             {
@@ -152,6 +153,7 @@ namespace RalnoRia
                 DBReader.Close();
             }
             SQLConn.Close();
+            }
         }
 
         private void InsertZaznamDo_tblTiskDochazkaVsechZamestnancu(int intZamestnanecID, string strCelkemOdpracovano, string[] arrayDnyMesice)
@@ -209,7 +211,8 @@ namespace RalnoRia
 
             strSQL = strSQL + strMeziSQLElementy;
 
-            SqlConnection SQLConn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
+            using (SqlConnection SQLConn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString))
+            {
             SQLConn.Open();
             using (SqlCommand DBCommand = new SqlCommand(strSQL, SQLConn))
             {
@@ -234,6 +237,7 @@ namespace RalnoRia
                 DBCommand.ExecuteNonQuery();
             }
             SQLConn.Close();
+            }
         }
 
         #endregion
@@ -330,7 +334,8 @@ namespace RalnoRia
             string strRptPath;
             strRptPath = ClassGlobalniPromenne.strReportsPath + "rpt01_DochazkaSouhrn.frx";
 
-            FastReport.Report frxRpt = new FastReport.Report();
+            using (FastReport.Report frxRpt = new FastReport.Report())
+            {
 
             FastReport.Utils.Res.LoadLocale(ClassGlobalniPromenne.strReportsPath + "Czech.frl");
             // 52917 bez open
@@ -376,6 +381,7 @@ namespace RalnoRia
             else
             {
                 frxRpt.Print();
+            }
             }
         }
 
@@ -519,7 +525,8 @@ namespace RalnoRia
                         "tblZamestnanci.Prijmeni, tblZamestnanci.Jmeno";
 
             ClassVypocetDochazky.VypoctenaDochazkaNEW _ClassVypocetDochazky;
-            SqlConnection SQLConn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
+            using (SqlConnection SQLConn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString))
+            {
             SQLConn.Open();
             using (SqlCommand DBCommand = new SqlCommand(DotazSQL, SQLConn))
             {
@@ -653,6 +660,7 @@ namespace RalnoRia
                 DBReader.Close();
             }
             SQLConn.Close();
+            }
         }
 
 

@@ -30,7 +30,7 @@ namespace FastReport
         DeletePage = 16384, About = 32768, All = 65535
     }
 
-    public class Report
+    public class Report : System.ComponentModel.Component
     {
         public Dictionary Dictionary { get; } = new Dictionary();
         public string Title { get; private set; } = string.Empty;
