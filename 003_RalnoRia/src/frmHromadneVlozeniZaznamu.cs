@@ -114,6 +114,8 @@ namespace RalnoRia
             SqlDataReader dbRead = ClassSpolecneMetody.UnivesalSqlDataReader(Connection, Dotaz, parametry, false);
 
             // Čtu údaje o zaměstnancích
+            try
+            {
             while (dbRead.Read())
             {
                 bolZobrazitZamestnance = false;
@@ -152,8 +154,12 @@ namespace RalnoRia
                     intIndex += 1;
                 }
             }
-            dbRead.Close();
-            Connection.Close();
+            }
+            finally
+            {
+                dbRead.Close();
+                Connection.Close();
+            }
         }
 
         private void chkOznacitOdznacitVse_CheckedChanged(object sender, EventArgs e)
@@ -322,6 +328,8 @@ namespace RalnoRia
             txtDatumDo.Text = string.Format("{0:dd.MM.yyyy}", datMonthEnd);
             datZobrazovaneObdobiOd = datMonthStart;
             datZobrazovaneObdobiDo = datMonthEnd;
+            dtpDatumOd.Value = datMonthStart;
+            dtpDatumDo.Value = datMonthEnd;
             if (bolFormIsLoading == false) { ZobrazitZamestnanceVeZvolenemObdobi(); }
         }
 
@@ -600,8 +608,9 @@ namespace RalnoRia
             strPoznamka1 = txtPoznamka1.Text;
             strPoznamka2 = txtPoznamka2.Text;
 
-            //Načtení státních svátků pro daný rok
-            List<DateTime> holidays = ClassSpolecneMetody.SvatkyVolneDny(datZobrazovaneObdobiOd.Year);
+            //Načtení státních svátků pro všechny roky zvoleného období
+            List<DateTime> holidays = new List<DateTime>(ClassSpolecneMetody.SvatkyVolneDny(datDatumOd.Year));
+            for (int intRok = datDatumOd.Year + 1; intRok <= datDatumDo.Year; intRok++) { holidays.AddRange(ClassSpolecneMetody.SvatkyVolneDny(intRok)); }
 
             // Zjistuji id typu udalosti do kterych se bude vkladat
             intTypPrichoduOdchoduID1 = ((lstTypPrichoduOdchodu)cmbTypPrichoduOdchodu1.SelectedItem).intTypPrichoduOdchoduID;
@@ -621,6 +630,8 @@ namespace RalnoRia
             // ProvedemengeTransaction tzn databazevou transakci abych mohl udělat storno pokud to uzivatel vyžaduje
             SqlTransaction TransakceHromadneVlozeni = dbConnection.BeginTransaction();
 
+            try
+            {
             // Zapisu sdruzene id hromadneho vlozeni
             intSkupinaZaznamuID = ZapisHromadneVlozeniID(dbConnection, TransakceHromadneVlozeni, ClassGlobalniPromenne.intPrihlasenyUzivatelID.Value);
 
@@ -702,6 +713,17 @@ namespace RalnoRia
             else if (strVratit == "Cancel")
             {
                 TransakceHromadneVlozeni.Rollback(); // Provede rollback - tzn vrati do puvodniho stavu datab
+            }
+            }
+            catch
+            {
+                try { TransakceHromadneVlozeni.Rollback(); } // Provede rollback - tzn vrati do puvodniho stavu datab
+                finally
+                {
+                    TransakceHromadneVlozeni.Dispose();
+                    dbConnection.Close();
+                }
+                throw;
             }
 
             TransakceHromadneVlozeni.Dispose();
@@ -861,7 +883,7 @@ namespace RalnoRia
             string strSqlQuery = string.Empty;
             datDen = datDen.Date; // Vratí to samé datum ale s casem 00:00;
             DateTime datDatumBetween = datDen.AddDays(1);
-            strSqlQuery = "WHERE  ZamestnanecID = @ZamestnanecID AND Ignorovat = 0 AND DatumCas BETWEEN @DatumOd AND @Datumdo ";
+            strSqlQuery = "WHERE  ZamestnanecID = @ZamestnanecID AND Ignorovat = 0 AND DatumCas >= @DatumOd AND DatumCas < @Datumdo ";
 
             using (SqlCommand dbCommand = new SqlCommand("SELECT DatumCas FROM tblPrichodyOdchody " + strSqlQuery, dbConnection, TransakceHromadneVlozeni))
             {
