@@ -54,7 +54,7 @@ namespace RalnoRia
             col2.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             col2.HeaderText = "Událost";
 
-            col1.Width = 160;
+            col3.Width = 160;
             col3.HeaderText = "Datum a čas";
 
             col4.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
