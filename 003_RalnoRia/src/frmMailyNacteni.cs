@@ -254,7 +254,7 @@ namespace RalnoRia
 
                 int intNumMessage;
 
-                for (intNumMessage = 1; intNumMessage <= intCelkemZpravKeStazeni; intNumMessage++)
+                for (intNumMessage = 1; intNumMessage <= intCelkemZpravKeStazeni && !bolStazeniDochazkyStornovano; intNumMessage++)
                 {
                     // nacteni celeho mailu
                     OpenPop.Mime.Message message = Pop3Client.GetMessage(intNumMessage);
@@ -398,7 +398,9 @@ namespace RalnoRia
                 SqlDataReader filterReader = ClassSpolecneMetody.UnivesalSqlDataReader(sqlconnectionOrgSelect, strOrgSelect, slParams);
 
                 Cursor.Current = Cursors.WaitCursor;
-                while (filterReader.Read())
+                try
+                {
+                while (!bolStazeniDochazkyStornovano && filterReader.Read())
                 {
                     intEmailID = Convert.ToInt32(filterReader["EmailID"]);
 
@@ -418,9 +420,13 @@ namespace RalnoRia
 
                     intZpracovanoZprav++;
                 }
-                filterReader.Close();
-                sqlconnectionOrgSelect.Close();
-                Cursor.Current = Cursors.Default;
+                }
+                finally
+                {
+                    filterReader.Close();
+                    sqlconnectionOrgSelect.Close();
+                    Cursor.Current = Cursors.Default;
+                }
             }
 
             // nastav globalni promennou, ze zrovna proste NEprobiha zpracovavani zprav/mailu
@@ -436,7 +442,7 @@ namespace RalnoRia
         {
             int intHodnotaProLabel = 0;
 
-            if (intCelkemZpravKeStazeni == 0)
+            if (intCelkemZpravKeStazeni == 0 && !bolVsechnyMailyZpracovany)
             {
                 // pokud je 0, progresbar nemuze nabyt hodnoty 0, protoze uz na zacatku se spusti a strhne maximum
                 return;
