@@ -186,6 +186,7 @@ namespace RalnoRia
 
                     for (int i = 0; i < clientPop3.Count; i++)
                     {
+                        if (bolStazeniDochazkyStornovano) break;
                         MimeMessage message = clientPop3.GetMessage(i);
 
                         strMessageId = message.MessageId;
@@ -250,6 +251,8 @@ namespace RalnoRia
 
                     foreach (UniqueId uid in uids)
                     {
+                        if (bolStazeniDochazkyStornovano) break;
+                        if (!clientImap.Inbox.IsOpen) clientImap.Inbox.Open(FolderAccess.ReadWrite);
                         MimeMessage message = clientImap.Inbox.GetMessage(uid);
 
                         strMessageId = message.MessageId;
@@ -299,9 +302,9 @@ namespace RalnoRia
         {
             int intProgressBar = 0;
             
-            if (intCelkemZpravMailServer == 0 && int4xTik > 4) Close(); // pokud na serveru nejsou žádné zprávy, dialog se po několika ticích zavře
+            if (intCelkemZpravMailServer == 0 && int4xTik > 4 && bolVsechnyMailyZpracovany && !bolPriZpracovaniMailuDosloKChybe) { Close(); return; } // pokud na serveru nejsou žádné zprávy, dialog se po několika ticích zavře
             // kontrola v samostatném ifu, aby nedocházelo k nekonečnému čekání, pokud by server nic pro uživatle neměl k dispozici
-            if (intCelkemZpravMailServer == 0)
+            if (intCelkemZpravMailServer == 0 && !bolProbihaZpracovaniZprav && !bolVsechnyMailyZpracovany)
             {
                 int4xTik++;
                 return;
@@ -317,7 +320,7 @@ namespace RalnoRia
             }
             #endregion
 
-            intProgressBar = intZpracovanoZpravProProgressBar;
+            intProgressBar = bolProbihaStahovaniZprav ? intStazenoZpravProProgressBar : intZpracovanoZpravProProgressBar;
             if (intProgressBar > this.progressBar.Maximum) intProgressBar = this.progressBar.Maximum;
             this.progressBar.Value = intProgressBar;
 
@@ -330,6 +333,7 @@ namespace RalnoRia
 
                 if(bolPriZpracovaniMailuDosloKChybe)
                 {
+                    timerSynchronizaceStahovaniMailu.Stop();
                     txtProbihaStahovani.Visible = false;
                     pictureBox_Warning.Visible = true;
                     lblWarning.Visible = true;
@@ -419,6 +423,7 @@ namespace RalnoRia
             Cursor.Current = Cursors.WaitCursor;
             while (RowsSqlClient.Read())
             {
+                if (bolStazeniDochazkyStornovano) break;
                 intEmailID = Convert.ToInt32(RowsSqlClient["EmailID"]);
                 var objEmail = new ClassZpracovaniObsahuMailu.PrijatyMail(intEmailID);
                 if (ClassZpracovaniObsahuMailu.ZpracujEmail(new ClassZpracovaniObsahuMailu.PrijatyMailClass() { intEmailID = objEmail.intEmailID, strMessageID = objEmail.strMessageID, strMessageSubject = objEmail.strMessageSubject, strMessageBodyAsText = objEmail.strMessageBodyAsText }) == 2) bolPriZpracovaniMailuDosloKChybe = true;
