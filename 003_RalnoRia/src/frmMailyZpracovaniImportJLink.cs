@@ -201,6 +201,7 @@ namespace RalnoRia
                 {
                     string[] strSplitLine = strLine.Split(new string[] { ";" }, StringSplitOptions.None);
                     intPocetSloupcuTabulky = strSplitLine.Length;
+                    intIndexDatumCas = intIndexZdroj = intIndexUdalost = intIndexSekce = 0;
 
                     for (int intLoop = 0; intLoop < intPocetSloupcuTabulky; intLoop++)
                     {
@@ -388,6 +389,10 @@ namespace RalnoRia
         private void frmMailyZpracovaniImportJLink_DragDrop(object sender, DragEventArgs e)
         {
             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
+            if (files == null)
+            {
+                return;
+            }
             string file = files[0];
 
             string strPathMyDocuments = string.Empty; // vychozi hodnota - nepouziva se
@@ -725,7 +730,7 @@ namespace RalnoRia
         }
 
         /// <summary>
-        /// Funkce je urcena pro nalezeni indexu na konci nalezeneho podretezce, vraci delku nalezeneho podretezce nebo -1, pokud nebyl nalezen
+        /// Funkce je urcena pro nalezeni indexu na konci nalezeneho podretezce, vraci index konce nalezeneho podretezce nebo -1, pokud nebyl nalezen
         /// </summary>
         /// <param name="strRetezec">Retezec ve kterem se retezec hleda</param>
         /// <param name="strRegEx">RegEx co je treba najit</param>
@@ -739,7 +744,7 @@ namespace RalnoRia
             System.Text.RegularExpressions.Match reVysledekHledani = reHledanaRegEx.Match(strRetezec);
             if (reVysledekHledani.Success)
             {
-                intReturnIndex = reVysledekHledani.Length;
+                intReturnIndex = reVysledekHledani.Index + reVysledekHledani.Length;
             }
 
             return intReturnIndex;
