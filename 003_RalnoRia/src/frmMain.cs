@@ -802,8 +802,10 @@ namespace RalnoRia
 
                 toolStrip_frmMain_UpdateApp.Invoke((MethodInvoker)(() => { toolStrip_frmMain_UpdateApp.Visible = true; }));
                
-                toolStripStatusLabel_UpdateApp.Text = "Je dostupná aktualizace aplikace " + myVerzeApp.strDostupnaVerzeApp;
-                toolStripStatusLabel_UpdateApp.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
+                toolStrip_frmMain_UpdateApp.Invoke((MethodInvoker)(() => {
+                    toolStripStatusLabel_UpdateApp.Text = "Je dostupná aktualizace aplikace " + myVerzeApp.strDostupnaVerzeApp;
+                    toolStripStatusLabel_UpdateApp.BackColor = System.Drawing.Color.FromArgb(255, 255, 192);
+                }));
             }
         }
 
@@ -1197,7 +1199,7 @@ namespace RalnoRia
 
         public void ZavriVsechnyAgendy()
         {
-            foreach (var agenda in lstOtevreneAgendy)
+            foreach (var agenda in lstOtevreneAgendy.ToList())
             {
                 switch (agenda.Name.ToString())
                 {
@@ -1494,8 +1496,11 @@ namespace RalnoRia
         public void ZobrazFrmAbsence(int intZamestnanecID)
         {
             ZobrazFrmAbsence();
-            ClassGlobalniPromenne.pubfrmAbsence.intAktualniZamestnanecID = intZamestnanecID;
-            ClassGlobalniPromenne.pubfrmAbsence.NastavZamestnance(intZamestnanecID);
+            if (ClassGlobalniPromenne.pubfrmAbsence != null)
+            {
+                ClassGlobalniPromenne.pubfrmAbsence.intAktualniZamestnanecID = intZamestnanecID;
+                ClassGlobalniPromenne.pubfrmAbsence.NastavZamestnance(intZamestnanecID);
+            }
         }
 
         public void ZobrazFrmAbsenceSouhrn()
@@ -1613,7 +1618,44 @@ namespace RalnoRia
         }
         private void frm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            fLogin = null;
+            Form frm = (Form)sender;
+            if (!lstOtevreneAgendy.Remove(frm)) { return; }
+
+            switch (frm.Name.ToString())
+            {
+                case ("frmMailyZpracovani"):
+                    ClassGlobalniPromenne.pubfrmMailyZpracovani = null;
+                    break;
+                case ("frmDochazkaDenni"):
+                    ClassGlobalniPromenne.pubfrmDochazkaDenni = null;
+                    break;
+                case ("frmDochazkaDenniVsichniZamestnanci"):
+                    ClassGlobalniPromenne.pubfrmDochazkaDenniVsichniZamestnanci = null;
+                    break;
+                case ("frmDochazkaSouhrn"):
+                    ClassGlobalniPromenne.pubfrmDochazkaSouhrn = null;
+                    break;
+                case ("frmAbsence"):
+                    ClassGlobalniPromenne.pubfrmAbsence = null;
+                    break;
+                case ("frmAbsenceSouhrn"):
+                    ClassGlobalniPromenne.pubfrmAbsenceSouhrn = null;
+                    break;
+                case ("frmSeznamPrichoduOdchodu"):
+                    ClassGlobalniPromenne.pubfrmSeznamPrichoduOdchodu = null;
+                    break;
+                default:
+                    break;
+            }
+            if (frmAktualniAgenda == frm)
+            {
+                frmAktualniAgenda = lstOtevreneAgendy.FirstOrDefault();
+            }
+            if (frmAktualniAgenda == null)
+            {
+                ClassGlobalniPromenne.bolStahovatDataPoIntervalu = false;
+                toolStripButton_ZavritAgendu.Enabled = false;
+            }
         }
         #endregion OdkazyNaFormy
 
