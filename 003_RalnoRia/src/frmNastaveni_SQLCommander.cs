@@ -86,8 +86,8 @@ namespace RalnoRia
                     // CloseConnection makes the reader close the connection once DataTable.Load
                     // has read it, ahead of the Close call at the end.
                     tbl.Load(myCMD.ExecuteReader(CommandBehavior.CloseConnection));
-                    // With zero rows the grid is not rebound and keeps showing the previous
-                    // result.
+                    // With zero rows the grid is bound to the empty table, so only its columns
+                    // show.
                     if (tbl.Rows.Count > 0)
                     {
                         if (tbl != null)
@@ -100,6 +100,10 @@ namespace RalnoRia
                                 dataGridViewSQLResponse.Rows[r.Index].HeaderCell.Value = (r.Index + 1).ToString();
                             }
                         }
+                    }
+                    else
+                    {
+                        dataGridViewSQLResponse.DataSource = tbl;
                     }
                 }
                 catch
