@@ -113,7 +113,7 @@ namespace RalnoRia
                     Convert.ToString(reader["Zkratka"]);
                     // The array order must match the designer's column order: colDruhAbsenceID,
                     // colPoradi, colDruhAbsence. Loaded cells hold boxed ints, while code that
-                    // renumbers or swaps rows later writes strings.
+                    // swaps rows later writes strings.
                     this.dataGridViewSeznamAbsenci_ED.Rows.Add(new object[] { nullable1, nullable2, str });
                 }
                 reader.Close();
@@ -242,6 +242,7 @@ namespace RalnoRia
                             }
                             else if (MessageBox.Show("Opravdu chcete smazat absenci " + this.txtDruhAbsence_ED.Text + "?", ClassGlobalniPromenne.strMsgBoxPopisOkna, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                             {
+                                connection.Close();
                                 return;
                             }
                             else
@@ -281,9 +282,18 @@ namespace RalnoRia
                                 {
                                     MessageBox.Show("Pořadí příchodů a odchodů se nepodařilo uložit.", ClassGlobalniPromenne.strMsgBoxPopisOkna, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
-                                // Selecting the first row raises SelectionChanged with the flag
-                                // already down, so its detail loads into the fields.
-                                this.dataGridViewSeznamAbsenci_ED.Rows[0].Selected = true;
+                                // The first row, if any, becomes the current kind and its detail
+                                // loads into the fields.
+                                if (this.dataGridViewSeznamAbsenci_ED.Rows.Count > 0)
+                                {
+                                    this.dataGridViewSeznamAbsenci_ED.Rows[0].Selected = true;
+                                    this.intAktualniDruhAbsenceID = Convert.ToInt32(this.dataGridViewSeznamAbsenci_ED.Rows[0].Cells["colDruhAbsenceID"].Value);
+                                }
+                                else
+                                {
+                                    this.intAktualniDruhAbsenceID = 0;
+                                }
+                                this.DoplnDataAbsence();
                             }
                         }
                         connection.Close();
@@ -301,6 +311,12 @@ namespace RalnoRia
         {
             this.errorProvider_frmNastaveni_SeznamAbsenci.Clear();
             ClassSpolecneMetody.FormFromEdit(this.Controls);
+            if (this.bolZmenaPoradiPolozek)
+            {
+                this.bolZmenaPoradiPolozek = false;
+                this.NaplnSeznamAbsenci();
+                this.NastavAktualniZaznamDgv();
+            }
             if (this.bolInsert)
             {
                 this.bolInsert = false;
@@ -359,7 +375,7 @@ namespace RalnoRia
         }
 
         /// <summary>
-        /// Writes 1..n as text into colPoradi by row position, top to bottom, in the grid only.
+        /// Writes 1..n into colPoradi by row position, top to bottom, in the grid only.
         /// Example: cells showing 1,3,4 become 1,2,3.
         /// </summary>
         private void PrecislujPoradi()
@@ -368,7 +384,7 @@ namespace RalnoRia
             int index = 0;
             for (int i = 1; i <= rowCount; i++)
             {
-                this.dataGridViewSeznamAbsenci_ED.Rows[index].Cells["colPoradi"].Value = i.ToString();
+                this.dataGridViewSeznamAbsenci_ED.Rows[index].Cells["colPoradi"].Value = i;
                 index++;
             }
         }
@@ -389,7 +405,7 @@ namespace RalnoRia
             for (int i = 1; i <= count; i++)
             {
                 num2 = Convert.ToInt32(this.dataGridViewSeznamAbsenci_ED.Rows[index].Cells["colDruhAbsenceID"].Value);
-                this.dataGridViewSeznamAbsenci_ED.Rows[index].Cells["colPoradi"].Value = i.ToString();
+                this.dataGridViewSeznamAbsenci_ED.Rows[index].Cells["colPoradi"].Value = i;
                 Dictionary<string, object> dctParametry = new Dictionary<string, object>();
                 dctParametry.Add("@Poradi", i);
                 dctParametry.Add("@DruhAbsenceID", num2);
@@ -404,18 +420,18 @@ namespace RalnoRia
 
         /// <summary>
         /// Checks both fields before returning, so both error marks can show at once. It returns
-        /// true only when neither field is empty. Only null or empty text is rejected.
+        /// true only when neither field is empty. Text of spaces only counts as empty.
         /// </summary>
         private bool CheckData()
         {
             bool flag = false;
             this.errorProvider_frmNastaveni_SeznamAbsenci.Clear();
-            if (string.IsNullOrEmpty(this.txtDruhAbsence_ED.Text))
+            if (string.IsNullOrEmpty(this.txtDruhAbsence_ED.Text.Trim()))
             {
                 this.errorProvider_frmNastaveni_SeznamAbsenci.SetError(this.txtDruhAbsence_ED, "Název absence musí být zadán");
                 flag = true;
             }
-            if (string.IsNullOrEmpty(this.txtZkratka_ED.Text))
+            if (string.IsNullOrEmpty(this.txtZkratka_ED.Text.Trim()))
             {
                 this.errorProvider_frmNastaveni_SeznamAbsenci.SetError(this.txtZkratka_ED, "Zkratka absence musí být zadána");
                 flag = true;
@@ -628,6 +644,7 @@ namespace RalnoRia
                 }
                 reader.Close();
             }
+            connection.Close();
             return num;
         }
         /// <summary>
@@ -641,7 +658,7 @@ namespace RalnoRia
             {
                 if (row.Cells["colDruhAbsenceID"].Value.ToString() == this.intAktualniDruhAbsenceID.ToString())
                 {
-                    row.Cells[1].Selected = true;
+                    this.dataGridViewSeznamAbsenci_ED.CurrentCell = row.Cells[1];
                     // The handler ignores its arguments. Calling it directly reloads the detail
                     // fields from CurrentRow, since the flag is down here.
                     this.dataGridViewSeznamAbsenci_ED_SelectionChanged(this, new DataGridViewCellEventArgs(0, 0));
