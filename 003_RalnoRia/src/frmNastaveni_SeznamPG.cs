@@ -517,7 +517,7 @@ namespace RalnoRia {
 
             errorProvider_frmNastaveni_SeznamPG.Clear();
 
-            if (string.IsNullOrEmpty(txtJmenoPG_ED.Text))
+            if (string.IsNullOrEmpty(txtJmenoPG_ED.Text.Trim()))
             {
                 errorProvider_frmNastaveni_SeznamPG.SetError(txtJmenoPG_ED, "Jméno PG musí být zadáno");
                 bolError = true;
@@ -609,6 +609,7 @@ namespace RalnoRia {
                         ClassPrichodyOdchody.ParsovanyVyraz oPG = new ClassPrichodyOdchody.ParsovanyVyraz(intAktualniParsovanyVyrazID);
                         if (MessageBox.Show("Opravdu chcete smazat PG " + oPG.strParsovanyVyraz + "?", ClassGlobalniPromenne.strMsgBoxPopisOkna, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                         {
+                            cnn.Close();
                             return;
                         }
                         else
