@@ -292,7 +292,11 @@ namespace RalnoRia
                             MessageBox.Show("Pořadí příchodů a odchodů se nepodařilo uložit.",
                                 ClassGlobalniPromenne.strMsgBoxPopisOkna, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
-                        dataGridViewSeznamPrichoduOdchodu_ED.Rows[0].Selected = true;
+                        if (dataGridViewSeznamPrichoduOdchodu_ED.Rows.Count > 0)
+                        {
+                            dataGridViewSeznamPrichoduOdchodu_ED.CurrentCell = dataGridViewSeznamPrichoduOdchodu_ED.Rows[0].Cells[1];
+                            dataGridViewSeznamPrichoduOdchodu_ED_SelectionChanged(this, EventArgs.Empty);
+                        }
                     }
                 }
                 conn.Close();
@@ -304,6 +308,12 @@ namespace RalnoRia
             errorProvider_frmNastaveni_SeznamPrichoduOdchodu.Clear();
             ClassSpolecneMetody.FormFromEdit(Controls);
             if (bolInsert) bolInsert = false;
+            if (bolZmenaPoradiPolozek)
+            {
+                bolZmenaPoradiPolozek = false;
+                NaplnSeznamPO();
+                NastavAktualniZaznamDgv();
+            }
 
             ClassSpolecneMetody.FormFromEdit(Controls);
             DoplnDataPO();
@@ -352,7 +362,7 @@ namespace RalnoRia
             int iZacIndexDGV = 0;
             for (int i = 1; i <= iRowCount; i++)
             {
-                dataGridViewSeznamPrichoduOdchodu_ED.Rows[iZacIndexDGV].Cells["colPoradi"].Value = i.ToString();
+                dataGridViewSeznamPrichoduOdchodu_ED.Rows[iZacIndexDGV].Cells["colPoradi"].Value = i;
                 iZacIndexDGV++;
             }
         }
@@ -370,7 +380,7 @@ namespace RalnoRia
             for (int i = 1; i <= iRowCount; i++)
             {
                 iTypPrichoduOdchoduID = Convert.ToInt32(dataGridViewSeznamPrichoduOdchodu_ED.Rows[iZacIndexDGV].Cells["colTypPrichoduOdchoduID"].Value);
-                dataGridViewSeznamPrichoduOdchodu_ED.Rows[iZacIndexDGV].Cells["colPoradi"].Value = i.ToString();
+                dataGridViewSeznamPrichoduOdchodu_ED.Rows[iZacIndexDGV].Cells["colPoradi"].Value = i;
 
                 Dictionary<string, object> paramaters = new Dictionary<string, object>();
                 paramaters.Add("@Poradi", i);
@@ -388,7 +398,7 @@ namespace RalnoRia
         {
             bool bolChybyDat = false;
             errorProvider_frmNastaveni_SeznamPrichoduOdchodu.Clear();
-            if (string.IsNullOrEmpty(txtTypPrichoduOdchodu_ED.Text))
+            if (string.IsNullOrEmpty(txtTypPrichoduOdchodu_ED.Text.Trim()))
             {
                 errorProvider_frmNastaveni_SeznamPrichoduOdchodu.SetError(txtTypPrichoduOdchodu_ED, "Typ příchodu/odchodu musí být zadán");
                 bolChybyDat = true;
@@ -631,7 +641,7 @@ namespace RalnoRia
             {
                 if (dgvr.Cells["colTypPrichoduOdchoduID"].Value.ToString() == intAktualniTypPrichoduOdchoduID.ToString())
                 {
-                    dgvr.Cells[1].Selected = true;
+                    dataGridViewSeznamPrichoduOdchodu_ED.CurrentCell = dgvr.Cells[1];
                     dataGridViewSeznamPrichoduOdchodu_ED_SelectionChanged(this, new DataGridViewCellEventArgs(0, 0));
                 }
             }
