@@ -139,13 +139,23 @@ public partial class frmNastaveni_SeznamZamestnancu : Form
 	private void txtRFID1_ED_Validated(object sender, EventArgs e)
 	{
 		string strRFID = txtRFID1_ED.Text.Trim();
+		linkInfoDuplicitniRFID.Visible = false;
 		CheckRFID(strRFID);
+		if (!linkInfoDuplicitniRFID.Visible)
+		{
+			CheckRFID(txtRFID2_ED.Text.Trim());
+		}
 	}
 
 	private void txtRFID2_ED_Validated(object sender, EventArgs e)
 	{
 		string strRFID = txtRFID2_ED.Text.Trim();
+		linkInfoDuplicitniRFID.Visible = false;
 		CheckRFID(strRFID);
+		if (!linkInfoDuplicitniRFID.Visible)
+		{
+			CheckRFID(txtRFID1_ED.Text.Trim());
+		}
 	}
 
 	private void CheckRFID(string _strRFID)
