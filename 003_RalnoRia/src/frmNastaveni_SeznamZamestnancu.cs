@@ -317,6 +317,10 @@ namespace RalnoRia
 		{
 			if (bolZobrazovatNeaktivniZamestnance)
 			{
+				if (bolDataZmenena)
+				{
+					ClassGlobalniPromenne.pubfrmMain.ZavriVsechnyAgendy();
+				}
 				return;
 			}
 			try
