@@ -117,7 +117,15 @@ namespace RalnoRia
             strSQL += strWhere;
 
             var cnn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
-            cnn.Open();
+            try
+            {
+                cnn.Open();
+            }
+            catch (Exception ex)
+            {
+                cnn.Dispose();
+                return Vrat;
+            }
             using (var cmm = new SqlCommand(strSQL, cnn))
             {
                 // The service name and both chip columns are always written as NULL, so the
