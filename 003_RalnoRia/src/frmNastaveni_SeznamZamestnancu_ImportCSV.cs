@@ -100,6 +100,7 @@ namespace RalnoRia
 						if (i == 1)
 						{
 							string[] words = strLine.Split(new string[] { ";" }, StringSplitOptions.None);
+							this.intPozice = this.intJmeno = this.intOpravneni = this.intSekce = this.intPG = -1;
 
 							if (strLine.Contains("Jméno"))
 							{
@@ -141,7 +142,13 @@ namespace RalnoRia
 
 							string[] Columns = strLine.Split(new string[] { ";" }, StringSplitOptions.None);
 
-							if (Columns[1].StartsWith("Uživatel "))
+							if (Columns.Length <= new int[] { this.intPozice, this.intJmeno, this.intOpravneni, this.intSekce, this.intPG }.Max())
+							{
+								i++;
+								continue;
+							}
+
+							if (Columns[this.intJmeno].StartsWith("Uživatel "))
 							{
 								bolImport = false;
 							}
@@ -159,6 +166,7 @@ namespace RalnoRia
 				MessageBox.Show("Došlo k chybě při zpracování souboru. " +
 								"Zkontrolujte, zdali nemáte " +
 								"importovaný soubor otevřen v jiném programu.", ClassGlobalniPromenne.strMsgBoxPopisOkna, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				CheckUzivatele();
 				return;
 			}
 
