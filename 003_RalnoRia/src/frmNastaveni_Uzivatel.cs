@@ -71,7 +71,8 @@ namespace RalnoRia
 		private void DoplnDataUzivatele(int intVybranyUzivatelID)
 		{
 			string cmdText = "SELECT UzivatelJmeno, UzivatelLogin, UzivatelAktivni FROM tblUzivatele WHERE tblUzivatele.UzivatelID = @UzivatelID";
-			System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
+			using (System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(ClassGlobalniPromenne.gstrConnectionString))
+			{
 			sqlConnection.Open();
 			using (System.Data.SqlClient.SqlCommand sqlCommand = new System.Data.SqlClient.SqlCommand(cmdText, sqlConnection))
 			{
@@ -104,6 +105,7 @@ namespace RalnoRia
 				sqlDataReader.Close();
 			}
 			sqlConnection.Close();
+			}
 		}
 
 		private void btnOK_Click(object sender, EventArgs e)
@@ -296,7 +298,8 @@ namespace RalnoRia
 			string cmdText = "SELECT UzivatelLogin FROM tblUzivatele ";
 			text2 = ((!intUzivatelID.HasValue) ? "WHERE (tblUzivatele.UzivatelLogin = @ZadanyLogin)" : "WHERE (tblUzivatele.UzivatelLogin = @ZadanyLogin AND tblUzivatele.UzivatelID <> @UzivatelID)");
 			string cmdText2 = cmdText + text2;
-			System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
+			using (System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(ClassGlobalniPromenne.gstrConnectionString))
+			{
 			sqlConnection.Open();
 			using (System.Data.SqlClient.SqlCommand sqlCommand = new System.Data.SqlClient.SqlCommand(cmdText2, sqlConnection))
 			{
@@ -318,6 +321,7 @@ namespace RalnoRia
 				sqlDataReader.Close();
 			}
 			sqlConnection.Close();
+			}
 			if (result)
 			{
 				return true;
