@@ -250,6 +250,10 @@ namespace RalnoRia
 
             // Zobrazit seznam práv
             ZobrazTreeViewSeznamPrav();
+            ClassZamestnanci.dictUzivatelskaPravaNaZamestnance2Fill(intVybranyUzivatelID);
+            bolDgvCheckBoxOznacenProgramove = true;
+            ClassZamestnanci.ZobrazitZamestnanceVeZvolenemObdobi2(this.dataGridView_Zamestnanci, intVybranyUzivatelID, chkZobrazitNeaktivniZamestnance.Checked);
+            bolDgvCheckBoxOznacenProgramove = false;
 
             // Cleared only after the tree is built, so selection events during the whole reload
             // are ignored.
@@ -649,6 +653,8 @@ namespace RalnoRia
 
                     if (Convert.ToBoolean(sqlReader["Opravneni"]) == true) // Právo je nastavené, nic se nemodifikuje
                     {
+                        sqlReader.Close();
+                        sqlConnection1.Close();
                         return;
                     }
                     else // Právo existuje ale není nastavené, dolze nastavit
@@ -974,6 +980,8 @@ namespace RalnoRia
             bolDgvCheckBoxOznacenProgramove = true;
             foreach (DataGridViewRow row in dataGridView_Zamestnanci.Rows)
             {
+                if (intPocitadloPolaZamestnance >= KopiePravNaZamestnance.Length) { break; }
+
                 if (KopiePravNaZamestnance[intPocitadloPolaZamestnance] == 0)
                 {
                     row.Cells["colZobrazeni"].Value = false;
@@ -1199,12 +1207,17 @@ namespace RalnoRia
         /// <summary>
         /// Checked sets view on every row and leaves edit alone. Unchecked clears both view and
         /// edit, because edit implies view. The cells are written under the programmatic flag, so
-        /// these bulk changes do not set bolPravaZmenena.
+        /// the handler sets bolPravaZmenena itself unless the tree is being filled by code.
         /// </summary>
         private void chkPravoZobrazeniCheckAll_CheckedChanged(object sender, EventArgs e)
         {
             bool bolPravo = false;
             bolDgvCheckBoxOznacenProgramove = true;
+
+            if (!bolTreeJePlnenPogramove)
+            {
+                bolPravaZmenena = true;
+            }
 
             if (chkPravoZobrazeniCheckAll.CheckState == CheckState.Checked)
             {
@@ -1234,6 +1247,11 @@ namespace RalnoRia
             bool bolPravo = false;
 
             bolDgvCheckBoxOznacenProgramove = true;
+
+            if (!bolTreeJePlnenPogramove)
+            {
+                bolPravaZmenena = true;
+            }
 
             if (chkPravoEditaceCheckAll.CheckState == CheckState.Checked)
             {
