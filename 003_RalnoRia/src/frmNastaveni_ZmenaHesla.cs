@@ -111,6 +111,10 @@ namespace RalnoRia
                             MessageBox.Show("Není zadáno správné stávající heslo.", ClassGlobalniPromenne.strMsgBoxPopisOkna, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                     }
+
+                    objReader.Dispose();
+                    cmd.Dispose();
+                    cn.Dispose();
                 }
                 else
                 {
