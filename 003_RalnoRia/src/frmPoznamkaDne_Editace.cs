@@ -106,7 +106,8 @@ namespace RalnoRia
             string strInsertPrikazKompletni = strSqlPrikaz + strINSERTOstatniSloupceKod;
 
             // provedení uložení
-            SqlConnection conn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
+            using (SqlConnection conn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString))
+            {
             conn.Open();
 
             using (SqlCommand cmd = new SqlCommand(strInsertPrikazKompletni, conn))
@@ -128,6 +129,7 @@ namespace RalnoRia
             }
             // uzavřu spojení
             conn.Close();
+            }
         }
 
         private void ZmenDataVDB()
@@ -149,7 +151,8 @@ namespace RalnoRia
             strProgramUpdate += strWhereCondition;
 
             // provedení uložení
-            SqlConnection conn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
+            using (SqlConnection conn = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString))
+            {
             conn.Open();
 
             using (SqlCommand cmd = new SqlCommand(strProgramUpdate, conn))
@@ -170,6 +173,7 @@ namespace RalnoRia
                 cmd.ExecuteNonQuery();
             }
             conn.Close();
+            }
         }
 
     }
