@@ -76,7 +76,8 @@ namespace RalnoRia
                     "FROM tblPrichodyOdchodyTypy " +
                     "ORDER BY Poradi";
 
-            SqlConnection sqlConnection = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
+            using (SqlConnection sqlConnection = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString))
+            {
             sqlConnection.Open();
             using (SqlCommand sqlCommand = new SqlCommand(strSql, sqlConnection))
             {
@@ -99,6 +100,7 @@ namespace RalnoRia
             }
 
             sqlConnection.Close();
+            }
         }
 
         private void chkZmenaCasu_CheckedChanged(object sender, EventArgs e)
@@ -242,6 +244,7 @@ namespace RalnoRia
         private string HromadnaZmenaUdalosti()
         {
             string strAktualizovatPoleVDGV = string.Empty;
+            bool bolChybaUlozeni = false;
 
             bool bolChangeCas = chkZmenaCasu.Checked;
             bool bolChangeUdalost = chkZmenaUdalosti.Checked;
@@ -271,10 +274,18 @@ namespace RalnoRia
                     // are skipped.
                     if (intUdalostID > 0)
                     {
-                        UlozZmenuUdalosti(intUdalostID, bolChangeCas, bolChangeUdalost, bolChangePoznamku, 
-                            txtCas.Text, intSelectedTypPrichoduOdchoduID, txtPoznamka.Text);
+                        if (!UlozZmenuUdalosti(intUdalostID, bolChangeCas, bolChangeUdalost, bolChangePoznamku, 
+                            txtCas.Text, intSelectedTypPrichoduOdchoduID, txtPoznamka.Text))
+                        {
+                            bolChybaUlozeni = true;
+                        }
                     }
                 }
+            }
+
+            if (bolChybaUlozeni)
+            {
+                MessageBox.Show("Některé události se nepodařilo změnit.", ClassGlobalniPromenne.strMsgBoxPopisOkna, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
             return strAktualizovatPoleVDGV;
