@@ -100,7 +100,7 @@ namespace RalnoRia
 
 		private void treeView_TiskoveSestavy_BeforeSelect(object sender, TreeViewCancelEventArgs e)
 		{
-			if (!bolFormIsLoading)
+			if (!bolFormIsLoading && treeView_TiskoveSestavy.SelectedNode != null)
 			{
 				TreeView treeView = (TreeView)sender;
 				treeView.SelectedNode.BackColor = SystemColors.Control;
@@ -125,7 +125,7 @@ namespace RalnoRia
             {
                 intAktualniTiskovaSestavaID = 0;
             }
-            if (previousSelectedNode != null)
+            if (previousSelectedNode != null && previousSelectedNode != treeView.SelectedNode)
             {
                 // Set the previously selected item back to the normal color
                 previousSelectedNode.BackColor = treeView_TiskoveSestavy.BackColor;
@@ -136,6 +136,10 @@ namespace RalnoRia
 
 		private void treeView_TiskoveSestavy_Validating(object sender, CancelEventArgs e)
 		{
+			if (treeView_TiskoveSestavy.SelectedNode == null)
+			{
+				return;
+			}
 			treeView_TiskoveSestavy.SelectedNode.BackColor = SystemColors.Highlight;
 			treeView_TiskoveSestavy.SelectedNode.ForeColor = Color.White;
 			previousSelectedNode = treeView_TiskoveSestavy.SelectedNode;
