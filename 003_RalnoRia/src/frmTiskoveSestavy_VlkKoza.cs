@@ -303,6 +303,7 @@ namespace RalnoRia
             {
                 FRReport.Print();
             }
+            FRReport.Dispose();
         }
         public void TiskSestavaID_01(bool bolNahledTisku, string strDatumCasTisku)
         {
@@ -339,6 +340,7 @@ namespace RalnoRia
 
             if (bolNahledTisku == true) FRReport.Show();
             else FRReport.Print();
+            FRReport.Dispose();
         }
 
         private void Napln_tblTiskDochazkaVsechZamestnancu(int intZamestnanecID)
