@@ -72,8 +72,14 @@ namespace RalnoRia
 			if (verzeAplikace.bolUpdateJeDostupny)
 			{
 				btnAktualizovatAplikaci.Enabled = true;
-				btnOdlozitAktualizaci.Enabled = true;
+				btnOdlozitAktualizaci.Enabled = !bolVynucenyUpdate;
 				btnNovinkyNoveVerze.Enabled = true;
+			}
+			else
+			{
+				btnAktualizovatAplikaci.Enabled = false;
+				btnOdlozitAktualizaci.Enabled = false;
+				btnNovinkyNoveVerze.Enabled = false;
 			}
 			lblVysledekOvereni.Text = verzeAplikace.strVysledekOvereni;
 
@@ -209,7 +215,15 @@ namespace RalnoRia
 			string strConnectionString = ClassGlobalniPromenne.gstrConnectionStringAllDB;
 
 			// Adresar pro zalohu
-			string strDirTarget = SQLBackupDir() + @"\";
+			string strDirTarget;
+			try
+			{
+				strDirTarget = SQLBackupDir() + @"\";
+			}
+			catch (SqlException)
+			{
+				return false;
+			}
 
 			// SqlConnectionStringBuilder
 			SqlConnectionStringBuilder sqlStringBuilder = new SqlConnectionStringBuilder(strConnectionString);
