@@ -51,6 +51,7 @@ namespace RalnoRia
 
             SqlConnection con = new SqlConnection(ClassGlobalniPromenne.gstrConnectionStringAllDB);
 
+            try {
             con.Open();
             using (SqlCommand command = new SqlCommand(sql, con)) {
                 SqlDataReader reader = command.ExecuteReader();
@@ -75,7 +76,9 @@ namespace RalnoRia
                     pocetRadku++;
                 }
             }
-            con.Close();
+            } finally {
+                con.Close();
+            }
 
             // N0 shows the row count with no decimals and uses the current culture's thousands
             // separator, so 1234 appears as 1 234 with that separator.
@@ -119,6 +122,7 @@ namespace RalnoRia
 
             SqlConnection sqlConnection = new SqlConnection(ClassGlobalniPromenne.gstrConnectionStringAllDB);
 
+            try {
             sqlConnection.Open();
 
             using (SqlCommand sqlCommand = new SqlCommand(stringCommandText, sqlConnection))
@@ -137,7 +141,9 @@ namespace RalnoRia
                 sqlCommand.ExecuteNonQuery();
             }
 
-            sqlConnection.Close();
+            } finally {
+                sqlConnection.Close();
+            }
 
             // vybraná databáze z tabulky tblDatabaze
             DatabazeDochazky vybranaDatabaze = ClassSpolecneMetody.UzivatelemVybranaDatabazeDochazky();
@@ -179,6 +185,7 @@ namespace RalnoRia
         private void dataGridViewDatabaze_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Acts on the current row, which full-row selection sets to the clicked row.
+            if (e.RowIndex < 0) { return; }
             NastavitVybrannouFirmu();
         }
 
