@@ -18,6 +18,10 @@ namespace Updater
 				{
 					strHodnotaRegistru = string.Empty;
 				}
+				finally
+				{
+					RKHodnota.Close();
+				}
 			}
 			else
 			{
