@@ -109,6 +109,8 @@ namespace Updater
         //Provedení update aplikace
         private void backgroundWorkerUpdate_DoWork(object sender, DoWorkEventArgs e)
         {
+            try
+            {
             string strZipCelyFileName = string.Empty;
 
             //Provedení kontroly složky update s podsložkou Files
@@ -162,7 +164,7 @@ namespace Updater
             if (!ClassUpdateApp.KontrolaSlozky(Path.Combine(ClassGlobalniPromenne.strUpdateSlozkaAplikace, "Backup")))
             {
                 ClassUpdateApp.LogPrubehuUpdatu("Nepodařilo se vytvořit podsložku Backup ve složce Update ve složce aplikace Docházkový systém pro MyGALSANIX");
-                ClassGlobalniPromenne.bolNekritickaChyba = true;
+                ClassGlobalniPromenne.bolKritickaChyba = true;
                 ClassGlobalniPromenne.bolUpdateUkoncen = true;
                 return;
             }
@@ -318,6 +320,12 @@ namespace Updater
 
             ClassGlobalniPromenne.bolUpdateProvedenOK = true;
             ClassGlobalniPromenne.bolUpdateUkoncen = true;
+            }
+            catch
+            {
+                ClassGlobalniPromenne.bolKritickaChyba = true;
+                ClassGlobalniPromenne.bolUpdateUkoncen = true;
+            }
         }
     }
 }
