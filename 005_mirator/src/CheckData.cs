@@ -95,10 +95,10 @@ namespace mirator
 
                     var diny = ts.Days;
 
-                    if (diny < intDaysBefore)
+                    if (bolCheckDaysBefore && diny < intDaysBefore)
                         bolSmallerThanDate = true;
 
-                    if (diny > intDaysAfter)
+                    if (bolCheckDaysAfter && diny > intDaysAfter)
                         bolBiggerThanDate = true;
 
                     if (bolSmallerThanDate | bolBiggerThanDate)
@@ -141,8 +141,8 @@ namespace mirator
                     }
                     else
                     {
-                        e.Cancel = true;
-                        return false;
+                        txtMoje.Text = strNewDate;
+                        return true;
                     }
                 }
             }
@@ -440,6 +440,7 @@ namespace mirator
                 {
                     ctlErrorProvider.SetError(txtMoje, "Číslo je zadáno ve špatném formátu.");
                     e.Cancel = true;
+                    return false;
                 }
 
                 if (dblMinValue != null && dblCislo < dblMinValue)
@@ -557,6 +558,7 @@ namespace mirator
                 {
                     ctlErrorProvider.SetError(txtMoje, "Číslo je zadáno ve špatném formátu.");
                     e.Cancel = true;
+                    return false;
                 }
 
                 if (intMinValue != null && intCislo < intMinValue)
