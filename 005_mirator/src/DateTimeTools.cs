@@ -68,8 +68,12 @@ namespace mirator
 
                 intMesic = int.Parse(strMesic);
 
-                if (intMesic > 12)
+                if (intMesic > 70)
+                    intMesic = intMesic - 70;
+                else if (intMesic > 50)
                     intMesic = intMesic - 50;
+                else if (intMesic > 12)
+                    intMesic = intMesic - 20;
 
                 datDatumNarozeni = new DateTime(intRok, intMesic, intDen);
 
@@ -562,7 +566,13 @@ namespace mirator
 
             decCelaHodina = Math.Truncate(decHours);
 
-            decZbytekDoCelehoCasu = (decHours - decCelaHodina) * 60;
+            decZbytekDoCelehoCasu = Math.Round((decHours - decCelaHodina) * 60, 0, MidpointRounding.AwayFromZero);
+
+            if (Math.Abs(decZbytekDoCelehoCasu) == 60)
+            {
+                decCelaHodina = decCelaHodina + Math.Sign(decZbytekDoCelehoCasu);
+                decZbytekDoCelehoCasu = 0;
+            }
 
             if (strReturnedFormat == "HH:mm:ss")
                 strAnswer = string.Format("{0:00}", decCelaHodina) + ":" + string.Format("{0:00}", decZbytekDoCelehoCasu);
@@ -591,7 +601,7 @@ namespace mirator
                     if (bolAllowNull == true)
                         strAnswer = "Null";
                     else
-                        strAnswer = string.Format(@"{0:hh\:mm\:ss}", tsDatTime);
+                        strAnswer = "'" + string.Format(@"{0:hh\:mm\:ss}", tsDatTime) + "'";
                 }
             }
             else
@@ -599,7 +609,7 @@ namespace mirator
                 if (bolAllowNull == true)
                     strAnswer = "Null";
                 else
-                    strAnswer = string.Format(@"{0:hh\:mm\:ss}", tsDatTime);
+                    strAnswer = "'" + string.Format(@"{0:hh\:mm\:ss}", tsDatTime) + "'";
             }
 
             if (bolPridejCarkuZa == true)
@@ -630,7 +640,7 @@ namespace mirator
                     if (bolAllowNull == true)
                         strAnswer = "Null";
                     else
-                        strAnswer = string.Format(@"{0:hh\:mm\:ss}", tsDatTime);
+                        strAnswer = "'" + string.Format(@"{0:hh\:mm\:ss}", tsDatTime) + "'";
                 }
             }
             else
@@ -638,7 +648,7 @@ namespace mirator
                 if (bolAllowNull == true)
                     strAnswer = "Null";
                 else
-                    strAnswer = string.Format(@"{0:hh\:mm\:ss}", tsDatTime);
+                    strAnswer = "'" + string.Format(@"{0:hh\:mm\:ss}", tsDatTime) + "'";
             }
 
             if (bolPridejCarkuZa == true)
