@@ -64,6 +64,7 @@ namespace mirator
 
 			DialogResult dialogResult = form.ShowDialog();
 			value = textBox.Text;
+			form.Dispose();
 			return dialogResult;
 		}
 
