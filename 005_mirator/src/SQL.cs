@@ -747,7 +747,12 @@ namespace mirator
 				{
 					// oprava delky
 					if (strText.Length > intDelkaRetezce)
+					{
 						strText = strText.Substring(0, (int)intDelkaRetezce);
+						// zkraceni nesmi rozdelit zdvojeny apostrof
+						if ((strText.Length - strText.TrimEnd('\'').Length) % 2 == 1)
+							strText = strText.Substring(0, strText.Length - 1);
+					}
 				}
 
 				strText = "'" + strText + "'";
