@@ -345,11 +345,11 @@ namespace mirator
 				// zacnu mazat nuly na konci po jedne
 				strNumber = strNumber.TrimEnd('0');
 
-				// test na tecku
-				if (strNumber.EndsWith("."))
+				// test na carku na konci
+				if (strNumber.EndsWith(","))
 				{
-					// smazu i tecku na konci
-					strNumber = strNumber.TrimEnd('.');
+					// smazu i carku na konci
+					strNumber = strNumber.TrimEnd(',');
 				}
 			}
 
