@@ -796,7 +796,7 @@ namespace RalnoRia
             string strSQLAutoPrestavkyDnu;
 
             strSQLPrichodyOdchody = "DELETE FROM tblPrichodyOdchody WHERE "
-                + "ZamestnanecID = @ZamestnanecID AND DatumCas BETWEEN @DatumOd AND @Datumdo AND ZdrojID = 5";
+                + "ZamestnanecID = @ZamestnanecID AND DatumCas >= @DatumOd AND DatumCas < @Datumdo AND ZdrojID = 5";
 
             strSQLAutoPrestavkyDnu = "DELETE FROM tblPrichodyOdchodyAutomatickePrestavky WHERE "
                 + "ZamestnanecID = @ZamestnanecID AND Datum = @Datum";
