@@ -166,6 +166,18 @@ namespace Tests
             Assert.Equal(36.0, s.dblAbsenceCelkemHod);
         }
 
+        // Mon 29.12.2025–Fri 2.1.2026: 1.1.2026 is a holiday of the next year and no working day.
+        [Fact]
+        public void AbsenceOverNewYearSkipsTheHoliday()
+        {
+            int z = Zam("DovolenaNovyRok");
+            Dovolena(z, "2025-12-29", "2026-01-02", false, false);
+            var s = new ClassAbsence.AbsenceSouhrn(1, z, new DateTime(2025, 12, 1), new DateTime(2026, 1, 31));
+            Assert.Equal(5.0, s.dblAbsenceCelkemKD);
+            Assert.Equal(4.0, s.dblAbsenceCelkemPD);
+            Assert.Equal(32.0, s.dblAbsenceCelkemHod);
+        }
+
         [Fact]
         public void UserSeesOnlyEmployeesHeHasARightOn()
         {

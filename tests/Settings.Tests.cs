@@ -222,6 +222,14 @@ namespace Tests
                 VyberUzivatele(f, 1);
             });
             Assert.StartsWith("Práva uživatele ", otazky.Single());
+
+            // "view all" ticked, then another user: the question comes as well
+            Assert.StartsWith("Práva uživatele ", Otazky(f =>
+            {
+                VyberUzivatele(f, hana);
+                Ui.Get<CheckBox>(f, "chkPravoZobrazeniCheckAll").Checked = true;
+                VyberUzivatele(f, 1);
+            }).Single());
         }
 
         [Fact]

@@ -177,6 +177,10 @@ namespace Tests
             main.MdiChildren.Single(f => f is frmLogin).Close();   // as a successful login closes it
             Ui.Answer(() => main.ZobrazFrmDochazkaDenni());
             Assert.Contains(main.MdiChildren, f => f is frmDochazkaDenni);
+            G.pubfrmDochazkaDenni.Close();   // the agenda's own X, then it opens again
+            Assert.Null(G.pubfrmDochazkaDenni);
+            Ui.Answer(() => main.ZobrazFrmDochazkaDenni());
+            Assert.Contains(main.MdiChildren, f => f is frmDochazkaDenni && f.Visible);
             Ui.Get<ToolStripMenuItem>(main, "menuStrip_frmMain_Soubor_NewLogin").PerformClick();
             Assert.Null(G.intPrihlasenyUzivatelID);
             Assert.Equal(new[] { "frmLogin" }, main.MdiChildren.Where(f => f.Visible).Select(f => f.GetType().Name));

@@ -55,6 +55,10 @@ namespace Tests
             Ui.Call(f, "txtPassword_Validated", Klik);
             Assert.Equal("Nepodařilo se připojit k databázovému serveru.", Texty(() => Ui.Call(f, "btnConnectionTest_Click", Klik)));
 
+            Ui.Get<TextBox>(f, "txtPassword").Text = "Heslo;123";   // a semicolon stays part of the password
+            Ui.Call(f, "txtPassword_Validated", Klik);
+            Assert.Equal("Nepodařilo se připojit k databázovému serveru.", Texty(() => Ui.Call(f, "btnConnectionTest_Click", Klik)));
+
             Ui.Get<TextBox>(f, "txtUsername").Text = "";
             Ui.Call(f, "txtUsername_Validated", Klik);
             Assert.StartsWith("Nejsou zadány parametry pro připojení", Texty(() => Ui.Call(f, "btnDalsi_Click", Klik)));
