@@ -11,7 +11,7 @@ using G = RalnoRia.ClassGlobalniPromenne;
 
 namespace Tests
 {
-    // Issue 10: attendance mails downloaded from dovecot (stubs/Mail/run.sh: 127.0.0.1:110/143, user dochazka) through the
+    // Attendance mails downloaded from dovecot (stubs/Mail/run.sh: 127.0.0.1:110/143, user dochazka) through the
     // program's download screens, processed into events, the downloaded-data agenda, its logs and the J-Link import.
     public class Mail : IDisposable
     {
