@@ -1136,32 +1136,7 @@ namespace RalnoRia
             {
                 lstOtevreneAgendy.Remove(frmAktualniAgenda);
 
-                switch (frmAktualniAgenda.Name.ToString())
-                {
-                    case ("frmMailyZpracovani"):
-                        ClassGlobalniPromenne.pubfrmMailyZpracovani = null;
-                        break;
-                    case ("frmDochazkaDenni"):
-                        ClassGlobalniPromenne.pubfrmDochazkaDenni = null;
-                        break;
-                    case ("frmDochazkaDenniVsichniZamestnanci"):
-                        ClassGlobalniPromenne.pubfrmDochazkaDenniVsichniZamestnanci = null;
-                        break;
-                    case ("frmDochazkaSouhrn"):
-                        ClassGlobalniPromenne.pubfrmDochazkaSouhrn = null;
-                        break;                        
-                    case ("frmAbsence"):
-                        ClassGlobalniPromenne.pubfrmAbsence = null;
-                        break;
-                    case ("frmAbsenceSouhrn"):
-                        ClassGlobalniPromenne.pubfrmAbsenceSouhrn = null;
-                        break;
-                    case ("frmSeznamPrichoduOdchodu"):
-                        ClassGlobalniPromenne.pubfrmSeznamPrichoduOdchodu = null;
-                        break;
-                    default:
-                        break;
-                }
+                UvolniOdkazNaAgendu(frmAktualniAgenda);
                 frmAktualniAgenda.Close();
                 frmAktualniAgenda.Dispose();
                 if (lstOtevreneAgendy.Count > 0)
@@ -1616,11 +1591,8 @@ namespace RalnoRia
             ClassGlobalniPromenne.pubfrmNastaveni_SeznamZamestnancu.Dispose();
 
         }
-        private void frm_FormClosed(object sender, FormClosedEventArgs e)
+        private void UvolniOdkazNaAgendu(Form frm)
         {
-            Form frm = (Form)sender;
-            if (!lstOtevreneAgendy.Remove(frm)) { return; }
-
             switch (frm.Name.ToString())
             {
                 case ("frmMailyZpracovani"):
@@ -1647,6 +1619,14 @@ namespace RalnoRia
                 default:
                     break;
             }
+        }
+
+        private void frm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Form frm = (Form)sender;
+            if (!lstOtevreneAgendy.Remove(frm)) { return; }
+
+            UvolniOdkazNaAgendu(frm);
             if (frmAktualniAgenda == frm)
             {
                 frmAktualniAgenda = lstOtevreneAgendy.FirstOrDefault();
