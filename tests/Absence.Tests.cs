@@ -134,10 +134,12 @@ namespace Tests
             var k = G.pubfrmAbsenceSouhrn = new frmAbsenceSouhrn();
             k.Show();
             Ui.Pump(200);
+            var predchozi = Ui.Get<TableLayoutPanel>(k, "tableLayoutPanelMain").Controls.OfType<TableLayoutPanel>().Last();
             Ui.Get<ComboBox>(k, "cmbRok").Text = Po.Year.ToString();
             var mesic = Ui.Get<ComboBox>(k, "cmbMesic");
             mesic.SelectedItem = mesic.Items.Cast<object>().First(i => ((ClassLstOverride.lstMesic)i).intMesicID == 2);
             Ui.Pump(100);
+            Assert.True(predchozi.IsDisposed);      // the calendar it replaced is released, not only removed
             Assert.Equal("Počet absencí ke schválení: 1", Text(k, "lblNeschvaleneAbsence"));
             var den = Ui.Get<TableLayoutPanel>(k, "tableLayoutPanelMain").Controls.OfType<TableLayoutPanel>().Last().Controls.OfType<DataGridView>()
                 .Single(g => g.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToInt32(r.Cells[0].Value) == id));

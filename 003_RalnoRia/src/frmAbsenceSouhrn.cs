@@ -343,6 +343,8 @@ namespace RalnoRia
         private void RemoveRow(TableLayoutPanel panel)//table
         {
             panel.SuspendLayout();
+            for (int i = panel.Controls.Count - 1; i >= 0; i--)
+                panel.Controls[i].Dispose();
             panel.Controls.Clear();
             panel.RowStyles.Clear();
             panel.ColumnStyles.Clear();
