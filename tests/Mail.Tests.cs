@@ -67,11 +67,11 @@ namespace Tests
         }
 
         // delivers a mail into the dovecot mailbox (maildir: tmp/ then new/)
-        static void VlozMail(string telo)
+        static void VlozMail(string telo, string od = "From: terminal@example.cz\r\n")
         {
             string jmeno = Guid.NewGuid().ToString("N");
             string tmp = Path.Combine(schranka, "tmp", jmeno);
-            File.WriteAllText(tmp, "From: terminal@example.cz\r\nTo: dochazka@localhost\r\nSubject: Dochazka\r\nMessage-ID: <" + jmeno + "@test>\r\n" +
+            File.WriteAllText(tmp, od + "To: dochazka@localhost\r\nSubject: Dochazka\r\nMessage-ID: <" + jmeno + "@test>\r\n" +
                 "Date: " + DateTime.UtcNow.ToString("r") + "\r\nMIME-Version: 1.0\r\nContent-Type: text/plain; charset=utf-8\r\n" +
                 "Content-Transfer-Encoding: 8bit\r\n\r\n" + telo + "\r\n", new UTF8Encoding(false));
             File.Move(tmp, Path.Combine(schranka, "new", jmeno));
@@ -132,6 +132,14 @@ namespace Tests
             Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM tblLogMailyChybyZpracovani WHERE OK = 0")));
             Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM tblMailyPrijate WHERE StavZpracovani = 0 AND CasZpracovani IS NOT NULL AND MessageBodyAsText NOT LIKE @p0", "%" + dnes + "%")));
             Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM tblMailyPrijate WHERE StavZpracovani = 2")));
+        }
+
+        // a mail without a sender stops the download, and the user is told
+        [Fact]
+        public void ChybaPriStahovaniSeOznami()
+        {
+            VlozMail(dochazkaJana, od: "");
+            Assert.Equal(new[] { "Chyba při stahování zpráv z POP3 účtu, některé zprávy nebyly staženy. Zkuste stažení docházky později. Pokud chyba přetrvává, kontaktujte technickou podporu." }, Stahni());
         }
 
         [Fact]

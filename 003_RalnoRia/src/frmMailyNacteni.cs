@@ -336,6 +336,9 @@ namespace RalnoRia
 
         private void backgroundWorkerStazeniMailuPOP3_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                MessageBox.Show("Chyba při stahování zpráv z POP3 účtu, některé zprávy nebyly staženy. Zkuste stažení docházky později. Pokud chyba přetrvává, kontaktujte technickou podporu.",
+                                ClassGlobalniPromenne.strMsgBoxPopisOkna, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             backgroundWorkerZpracovaniMailu.RunWorkerAsync();
         }
 
