@@ -70,6 +70,23 @@ namespace Tests
         }
 
         [Fact]
+        public void FileThatCannotBeReplacedEndsWithError()
+        {
+            Directory.CreateDirectory(Path.Combine(served, "upd"));
+            using (var zip = ZipFile.Open(Path.Combine(served, "upd", "Update_2024.zip"), ZipArchiveMode.Create))
+                using (var w = new StreamWriter(zip.CreateEntry("novy.txt").Open())) w.Write("nová verze");
+            // a target that cannot be written, even by root: a link into a folder that does not exist
+            Process.Start("ln", $"-s /neexistuje/novy.txt \"{Path.Combine(program, "novy.txt")}\"").WaitForExit();
+            var p = RunUpdater("Update_2024.zip");
+            for (int i = 0; i < 300 && !Log.Contains("Konec aktualizace"); i++) System.Threading.Thread.Sleep(100);
+
+            Assert.Contains("Nepodařilo se zkopírovat soubor", Log);
+            // the error message box keeps the updater open; a reported success would start the program and exit
+            Assert.False(p.WaitForExit(5000), "the update was reported as successful");
+            try { p.Kill(); } catch { }
+        }
+
+        [Fact]
         public void ZipMissingOnServerCopiesNothing()
         {
             var p = RunUpdater("Neexistuje.zip");

@@ -270,6 +270,7 @@ namespace Updater
                     catch
                     {
                         ClassUpdateApp.LogPrubehuUpdatu("Nepodařilo se zkopírovat soubor " + filePath.ToString());
+                        ClassGlobalniPromenne.bolKritickaChyba = true;
                     }
                 }
             }
