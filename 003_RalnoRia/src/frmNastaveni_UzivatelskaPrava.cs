@@ -346,8 +346,8 @@ namespace RalnoRia
 
 
         /// <summary>
-        /// Looks up the user's Opravneni value by right description and user ID. It returns false
-        /// when the connection cannot be opened. ExecuteScalar gives null when no row matches, and
+        /// Looks up the user's Opravneni value by right description and user ID. A connection that
+        /// cannot be opened throws, as in the tree's own query. ExecuteScalar gives null when no row matches, and
         /// Convert.ToBoolean turns null into false, so a missing row reads as not granted. If
         /// several rows match, the first row's value is used.
         /// </summary>
@@ -368,7 +368,7 @@ namespace RalnoRia
             }
             catch
             {
-                return bolOpravneni;
+                throw;
             }
 
             using (SqlCommand cmd = new SqlCommand(strSQL, sqlConnection1))
