@@ -41,6 +41,32 @@ namespace Tests
             Assert.Equal(0, frm.dataGridView_Status.Rows.Count);
         }
 
+        // an older update's row that sorts after the current version as text ("2026.2…" > "2026.12…")
+        [Fact]
+        public void VerzeDatSeRadiPodleCisel()
+        {
+            var cs = TestDb.Create("CyreTecVerze");
+            TestDb.Sql(cs, "INSERT INTO tblVerzeDat (VerzeDat, UpdateDne, Stanice, UpdateOK) VALUES (@p0, @p1, N'PC', 1)", new Version(Verze).Major + ".2.1.1", DateTime.Now.AddDays(-300));
+            var frm = TestDb.Upgrade(cs);
+
+            Assert.Equal("Aplikace je aktuální.", Vysledek(frm));
+            Assert.Equal(0, frm.dataGridView_Status.Rows.Count);     // no stage ran again
+        }
+
+        // an early script of the 2018 update fails (the function exists), the last one succeeds: both programs report the failure
+        [Fact]
+        public void Update2018HlasiChybuDrivejsihoSkriptu()
+        {
+            var cs = TestDb.Create("CyreTec2018");
+            TestDb.Upgrade(cs);
+            TestDb.Sql(cs, "DROP FUNCTION dbo.fnSestavJmenoZamestnance");
+            Assert.False(CyreTec.ClassUpdateAplikace.Update_2018102901("2018.4.13.1", Verze));
+
+            TestDb.Sql(cs, "DROP FUNCTION dbo.fnSestavJmenoZamestnance");
+            Login.Admin(cs);
+            Assert.False(RalnoRia.ClassUpdateAplikace.Update_2018102901("2018.4.13.1", Verze));
+        }
+
         [Fact]
         public void DveDatabazeSeSlouciDoJedne()
         {

@@ -308,7 +308,7 @@ namespace CyreTec
         {
             string strAktualniStrukturaCfgDatNaSQLServeru = string.Empty;
 
-            string strSQLScript = "SELECT TOP 1 VerzeDat FROM tblVerzeDat ORDER BY VerzeDat DESC, UpdateDne DESC";
+            string strSQLScript = "SELECT TOP 1 VerzeDat FROM tblVerzeDat ORDER BY CAST(PARSENAME(VerzeDat, 4) AS int) DESC, CAST(PARSENAME(VerzeDat, 3) AS int) DESC, CAST(PARSENAME(VerzeDat, 2) AS int) DESC, CAST(PARSENAME(VerzeDat, 1) AS int) DESC, UpdateDne DESC";
 
             SqlConnection conn1 = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
             conn1.Open();
@@ -744,13 +744,14 @@ namespace CyreTec
                 bolSqlLogUpdateSuccess = false;
             }
 
-            return bolVysledekSQLScriptu;
+            return bolSqlLogUpdateSuccess;
         }
 
         //provede update 2018.10.29.1
 
         public static bool Update_2018102901(string strPuvodniVerzeStrukturyDat, string strNovaVerzeStrukturyDat)
         {
+            bool bolSqlLogUpdateSuccess = true;
 
             bool bolVysledekSQLScriptu;
             string strSQLScript;
@@ -774,6 +775,7 @@ namespace CyreTec
             if (!bolVysledekSQLScriptu)
             {
                 LogPrubehuUpdatu("Chyba v SQL dotazu: " + strSQLScript);
+                bolSqlLogUpdateSuccess = false;
             }
 
             strSQLScript = "UPDATE [tblUzivatelskaNastaveni] SET [bolValue] = 1 ^ [bolValue] WHERE [Pole] = 'ZobrazovatSouhrnCasuDesitkove' GO ";
@@ -786,6 +788,7 @@ namespace CyreTec
             if (!bolVysledekSQLScriptu)
             {
                 LogPrubehuUpdatu("Chyba v SQL dotazu: " + strSQLScript);
+                bolSqlLogUpdateSuccess = false;
             }
 
             strSQLScript = "ALTER TABLE [tblUzivatelskaNastaveni] ALTER COLUMN [Pole] nvarchar(100) NOT NULL GO ";
@@ -798,6 +801,7 @@ namespace CyreTec
             if (!bolVysledekSQLScriptu)
             {
                 LogPrubehuUpdatu("Chyba v SQL dotazu: " + strSQLScript);
+                bolSqlLogUpdateSuccess = false;
             }
 
             strSQLScript = "SET ANSI_NULLS ON GO SET QUOTED_IDENTIFIER ON GO CREATE FUNCTION [dbo].[fnJmenoZamestnanceFromZamestnanecID] (@ZamestnanecID int,@TypZobrazeni int) \r\n" +
@@ -819,6 +823,7 @@ namespace CyreTec
             if (!bolVysledekSQLScriptu)
             {
                 LogPrubehuUpdatu("Chyba v SQL dotazu: " + strSQLScript);
+                bolSqlLogUpdateSuccess = false;
             }
 
             strSQLScript = "SET ANSI_NULLS ON GO SET QUOTED_IDENTIFIER ON GO CREATE FUNCTION [dbo].[fnSestavJmenoZamestnance] \r\n" +
@@ -924,6 +929,7 @@ namespace CyreTec
             if (!bolVysledekSQLScriptu)
             {
                 LogPrubehuUpdatu("Chyba v SQL dotazu: " + strSQLScript);
+                bolSqlLogUpdateSuccess = false;
             }
 
 
@@ -931,7 +937,7 @@ namespace CyreTec
             strLogZprava = "--------------------------------------------------------------------------------";
             LogPrubehuUpdatu(strLogZprava);
 
-            return bolVysledekSQLScriptu;
+            return bolSqlLogUpdateSuccess;
         }
 
         //provede update 2019.04.30.1
@@ -2493,7 +2499,7 @@ namespace CyreTec
             reader2.Close();
             conn2.Close();
 
-            _strSQLScriptStaticInsertZamestnaneckaPrava = "INSERT INTO tblZamestnanciPrava (ZamestnanecID, UzivatelID, Opravneni) VALUES ";
+            _strSQLScriptStaticInsertZamestnaneckaPrava = "INSERT INTO tblZamestnanciPrava (ZamestnanecID, UzivatelID, Opravneni) SELECT * FROM (VALUES ";
             _strSQLScriptDynamicInsertZamestnaneckaPrava = string.Empty;
 
             SqlConnection conn1 = new SqlConnection(ClassGlobalniPromenne.gstrConnectionStringCfgDB);
@@ -2515,7 +2521,7 @@ namespace CyreTec
 
             _strSQLScriptDynamicInsertZamestnaneckaPrava = _strSQLScriptDynamicInsertZamestnaneckaPrava.Substring(0, _strSQLScriptDynamicInsertZamestnaneckaPrava.Length - 2);
 
-            _strSQLScriptStaticInsertZamestnaneckaPrava = _strSQLScriptStaticInsertZamestnaneckaPrava + _strSQLScriptDynamicInsertZamestnaneckaPrava;
+            _strSQLScriptStaticInsertZamestnaneckaPrava = _strSQLScriptStaticInsertZamestnaneckaPrava + _strSQLScriptDynamicInsertZamestnaneckaPrava + ") AS Prava (ZamestnanecID, UzivatelID, Opravneni)";
 
             Dictionary<string, object> lstDotaz = new Dictionary<string, object>();
 

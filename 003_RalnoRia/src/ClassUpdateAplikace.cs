@@ -380,7 +380,7 @@ namespace RalnoRia
         {
             string ret = string.Empty;
 
-            string strSQL = "SELECT TOP 1 VerzeDat FROM tblVerzeDat ORDER BY VerzeDat DESC, UpdateDne DESC";
+            string strSQL = "SELECT TOP 1 VerzeDat FROM tblVerzeDat ORDER BY CAST(PARSENAME(VerzeDat, 4) AS int) DESC, CAST(PARSENAME(VerzeDat, 3) AS int) DESC, CAST(PARSENAME(VerzeDat, 2) AS int) DESC, CAST(PARSENAME(VerzeDat, 1) AS int) DESC, UpdateDne DESC";
             SqlConnection conn1 = new SqlConnection(ClassGlobalniPromenne.gstrConnectionString);
             conn1.Open();
             using (SqlCommand cmd = new SqlCommand(strSQL, conn1))
@@ -772,7 +772,7 @@ namespace RalnoRia
                 ret = false;
             };
 
-            return bolSoucastUpdatuOK;
+            return ret;
             #endregion
 
         }
@@ -783,6 +783,7 @@ namespace RalnoRia
 
         public static bool Update_2018102901(string strPuvodniVerzeStrukturyDat, string strNovaVerzeStrukturyDat)
         {
+            bool ret = true;
 
             string strSQLScript = string.Empty;
             string strLogMsgOK = string.Empty;
@@ -804,6 +805,7 @@ namespace RalnoRia
             if (!ZalogujZpracovaniSQL(ClassSpolecneMetody.ExecuteSQLScript(strSQLScript), strLogMsgOK, strLogMsgErr))
             {
                 LogPrubehuUpdatu("Chyba v SQL dotazu: " + strSQLScript);
+                ret = false;
             };
 
             strSQLScript = "USE [" + objPouzivanaDatabaze.DatabazeJmeno + "] GO ";
@@ -816,6 +818,7 @@ namespace RalnoRia
             if (!ZalogujZpracovaniSQL(ClassSpolecneMetody.ExecuteSQLScript(strSQLScript), strLogMsgOK, strLogMsgErr))
             {
                 LogPrubehuUpdatu("Chyba v SQL dotazu: " + strSQLScript);
+                ret = false;
             };
 
             strSQLScript = "USE [" + objPouzivanaDatabaze.DatabazeJmeno + "] GO ";
@@ -826,6 +829,7 @@ namespace RalnoRia
             if (!ZalogujZpracovaniSQL(ClassSpolecneMetody.ExecuteSQLScript(strSQLScript), strLogMsgOK, strLogMsgErr))
             {
                 LogPrubehuUpdatu("Chyba v SQL dotazu: " + strSQLScript);
+                ret = false;
             };
 
             #endregion
@@ -846,6 +850,7 @@ namespace RalnoRia
             if (!ZalogujZpracovaniSQL(ClassSpolecneMetody.ExecuteSQLScript(strSQLScript), strLogMsgOK, strLogMsgErr))
             {
                 LogPrubehuUpdatu("Chyba v SQL dotazu: " + strSQLScript);
+                ret = false;
             };
             #endregion
 
@@ -947,11 +952,12 @@ namespace RalnoRia
 
             strLogMsgOK = "Vytvořena skalární funkce fnSestavJmenoZamestnance"; strLogMsgErr = "Chyba při vytváření skalární funkce fnSestavJmenoZamestnance";
 
-            bool ret = ZalogujZpracovaniSQL(ClassSpolecneMetody.ExecuteSQLScript(strSQLScript), strLogMsgOK, strLogMsgErr);
+            bool bolSoucastUpdatuOK = ZalogujZpracovaniSQL(ClassSpolecneMetody.ExecuteSQLScript(strSQLScript), strLogMsgOK, strLogMsgErr);
 
-            if (!ret)
+            if (!bolSoucastUpdatuOK)
             {
                 LogPrubehuUpdatu("Chyba v SQL dotazu: " + strSQLScript);
+                ret = false;
             };
 
             #endregion
@@ -1576,7 +1582,7 @@ namespace RalnoRia
             dr1.Close();
             conn1.Close();
 
-            strSQLScript = "INSERT INTO tblZamestnanciPrava (ZamestnanecID, UzivatelID, Opravneni) VALUES ";
+            strSQLScript = "INSERT INTO tblZamestnanciPrava (ZamestnanecID, UzivatelID, Opravneni) SELECT * FROM (VALUES ";
             SqlConnection conn2 = new SqlConnection(ClassGlobalniPromenne.gstrConnectionStringAllDBXXX);
             SqlDataReader dr2 = ClassSpolecneMetody.UnivesalSqlDataReader(conn1, strSQLScriptUzivatel, parametryUzivatele);
 
@@ -1600,7 +1606,7 @@ namespace RalnoRia
                 strSQLValues = strSQLValues.Substring(0, strSQLValues.Length - 2);
             };
 
-            strSQLScriptExecute = strSQLScript + strSQLValues;
+            strSQLScriptExecute = strSQLScript + strSQLValues + ") AS Prava (ZamestnanecID, UzivatelID, Opravneni)";
             Dictionary<string, object> parametryUzivatela = new Dictionary<string, object>();
 
             if (ClassSpolecneMetody.ExecuteNonQuery2(strSQLScriptExecute, parametryUzivatela))

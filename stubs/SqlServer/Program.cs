@@ -137,6 +137,7 @@ DO $b$ BEGIN CREATE DOMAIN stub.tinyint AS smallint CHECK (VALUE >= 0 AND VALUE 
 CREATE OR REPLACE FUNCTION stub.getdate() RETURNS timestamp(3) LANGUAGE sql STABLE AS 'SELECT statement_timestamp()::timestamp(3)';
 CREATE OR REPLACE FUNCTION stub.ident() RETURNS bigint LANGUAGE plpgsql AS 'BEGIN RETURN lastval(); EXCEPTION WHEN others THEN RETURN NULL; END';
 CREATE OR REPLACE FUNCTION stub.len(text) RETURNS int LANGUAGE sql IMMUTABLE AS 'SELECT length(rtrim($1))';
+CREATE OR REPLACE FUNCTION stub.parsename(text, int) RETURNS text LANGUAGE sql IMMUTABLE AS $$SELECT (string_to_array($1 COLLATE "C", '.'))[cardinality(string_to_array($1 COLLATE "C", '.')) + 1 - $2]$$;
 CREATE OR REPLACE FUNCTION stub.datalength(text) RETURNS int LANGUAGE sql IMMUTABLE AS 'SELECT octet_length(convert_to($1, ''UTF8''))';
 CREATE OR REPLACE FUNCTION stub.charindex(text, text, int DEFAULT 1) RETURNS int LANGUAGE sql IMMUTABLE AS
  'SELECT CASE WHEN strpos(lower(substr($2, greatest($3, 1))), lower($1)) = 0 THEN 0 ELSE strpos(lower(substr($2, greatest($3, 1))), lower($1)) + greatest($3, 1) - 1 END';
